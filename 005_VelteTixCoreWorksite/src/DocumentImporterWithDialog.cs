@@ -1,0 +1,52 @@
+using System.Runtime.InteropServices;
+using System.Threading;
+
+using ImExt2 = IMANEXT2Lib;
+
+using VelteTix.Core.Worksite.Domain;
+
+namespace VelteTix.Core.Worksite
+{
+    /// <summary>
+    /// Opens the WorkSite save dialog with the file name, owner window and profile values filled
+    /// in.
+    /// </summary>
+    public class DocumentImporterWithDialog : IDocumentImporterWithDialog
+    {
+        private readonly IWorksiteConnection _connection;
+
+        public DocumentImporterWithDialog(IWorksiteConnection connection)
+        {
+            _connection = connection;
+        }
+
+        public void Execute(IDocumentImporterWithDialogSettings settings)
+        {
+            ImExt2.IManFileSaveDlg saver = null;
+            try
+            {
+                saver = new ImExt2.IManFileSaveDlgClass();
+                var saverUi = (ImExt2.IIManFileSaveDlg) saver;
+                saverUi.FileName = settings.FileName;
+                saverUi.WindowHandle = settings.WindowHandle;
+                // The profile attributes are set on a separate STA thread, and Join blocks until
+                // that is done. SaveFile then runs on the caller's thread.
+                var thread = new Thread(o =>
+                {
+                    var uiThreadSaver = (ImExt2.IManFileSaveDlg) o;
+                    foreach (var attribute in settings.ProfileAttributes)
+                        ((ImExt2.IIManFileSaveDlg) uiThreadSaver).SetAttributeValueByID(attribute.Key, attribute.Value, true);
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start(saver);
+                thread.Join();
+                saver.SaveFile();
+            }
+            finally
+            {
+                // Releases the dialog even when showing or saving it throws.
+                if (null != saver && Marshal.IsComObject(saver)) Marshal.FinalReleaseComObject(saver);
+            }
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+
+namespace VelteTix.Core.Worksite.Domain
+{
+	/// <summary>
+	/// Represents a new document profile to be created in Worksite
+	/// </summary>
+	public class NewDocumentProfile : INewDocumentProfile
+	{
+		public NewDocumentProfile()
+		{
+			// New profiles are public unless the caller sets another visibility.
+			DefaultVisibility = SecurityType.Public;
+		}
+
+		#region INewDocumentProfile Members
+
+		public string Description { get; set; }
+		public string AuthorId { get; set; }
+		public string OperatorId { get; set; }
+		public string TypeId { get; set; }
+		public string ClassId { get; set; }
+		public string SubClassId { get; set; }
+		public SecurityType DefaultVisibility { get; set; }
+		public string Custom1 { get; set; }
+		public string Custom2 { get; set; }
+		public string Custom3 { get; set; }
+		public string Custom4 { get; set; }
+		public string Custom5 { get; set; }
+		public string Custom6 { get; set; }
+		public string Custom7 { get; set; }
+		public string Custom8 { get; set; }
+		public string Custom9 { get; set; }
+		public string Custom10 { get; set; }
+		public string Custom11 { get; set; }
+		public string Custom12 { get; set; }
+		public string Custom13 { get; set; }
+		public string Custom14 { get; set; }
+		public string Custom15 { get; set; }
+		public string Custom16 { get; set; }
+		/// <summary>
+		/// Custom17 to Custom20 are numbers; null means no value was supplied rather than zero.
+		/// </summary>
+		public double? Custom17 { get; set; }
+		public double? Custom18 { get; set; }
+		public double? Custom19 { get; set; }
+		public double? Custom20 { get; set; }
+		/// <summary>
+		/// Custom21 to Custom24 are dates; null leaves the field unset.
+		/// </summary>
+		public DateTime? Custom21 { get; set; }
+		public DateTime? Custom22 { get; set; }
+		public DateTime? Custom23 { get; set; }
+		public DateTime? Custom24 { get; set; }
+		/// <summary>
+		/// Custom25 to Custom28 are flags; null is distinct from false, so an unset flag is not
+		/// sent as false.
+		/// </summary>
+		public bool? Custom25 { get; set; }
+		public bool? Custom26 { get; set; }
+		public bool? Custom27 { get; set; }
+		public bool? Custom28 { get; set; }
+		public string Custom29 { get; set; }
+		public string Custom30 { get; set; }
+
+		/// <summary>
+		/// Serialises the whole profile to JSON, which is handy for logging what was submitted.
+		/// </summary>
+		public override string ToString()
+		{
+			return this.ToJson();
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,45 @@
+namespace IMANEXTLib {
+  using System.Runtime.CompilerServices;
+  using System.Runtime.InteropServices;
+  using System.Runtime.InteropServices.ComTypes;
+  
+  
+  /// <summary>
+  /// COM coclass for the checkout command. It is created by this GUID, the native object does the
+  /// work, and _ICommandEvents supplies its events.
+  /// </summary>
+  [System.Runtime.InteropServices.ComImportAttribute()]
+  [System.Runtime.InteropServices.GuidAttribute("740C51B8-4837-11D2-A6DD-0060083A942D")]
+  [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+  [System.Runtime.InteropServices.ComSourceInterfacesAttribute("IMANEXTLib._ICommandEvents\0\0")]
+  [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+  public class CheckoutCmdClass : ICommand, CheckoutCmd, _ICommandEvents_Event, ICommand2, ICommandCPSink {
+    
+    /// <summary>
+    /// Dispatch ids 15, 16 and 17 are fixed by ICommand. Change one and late-bound callers break.
+    /// </summary>
+    [MethodImplAttribute(MethodImplOptions.InternalCall)]
+    [DispId(15)]
+    public virtual extern void Initialize([MarshalAs(UnmanagedType.Interface)] [In] ContextItems Context);
+    
+    [MethodImplAttribute(MethodImplOptions.InternalCall)]
+    [DispId(16)]
+    public virtual extern void Update();
+    
+    [MethodImplAttribute(MethodImplOptions.InternalCall)]
+    [DispId(17)]
+    public virtual extern void Execute();
+    
+    /// <summary>
+    /// ICommandCPSink callback. It receives the dialog object marshalled as IDispatch.
+    /// </summary>
+    [MethodImplAttribute(MethodImplOptions.InternalCall)]
+    public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
+    
+    [MethodImplAttribute(MethodImplOptions.InternalCall)]
+    public virtual extern void OnCancel([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
+    
+    [MethodImplAttribute(MethodImplOptions.InternalCall)]
+    public virtual extern void OnInitDialog([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
+  }
+}

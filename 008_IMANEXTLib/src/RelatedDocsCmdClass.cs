@@ -1,0 +1,57 @@
+namespace IMANEXTLib {
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    /// COM coclass wrapper for the related documents command, activated by this GUID. Events come
+    /// through the common command event source.
+    /// </summary>
+    [ComImport]
+    [ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0")]
+    [Guid("5AECD702-7FE5-11D2-A6E4-0060083A942D")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    public class RelatedDocsCmdClass : ICommand, RelatedDocsCmd, _ICommandEvents_Event, ICommand2, ICommandCPSink {
+        
+        /// <summary>
+        /// Called once with the context items, before Update or Execute.
+        /// </summary>
+        [DispId(15)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void Initialize([In()] [MarshalAs(UnmanagedType.Interface)] ContextItems Context);
+        
+        /// <summary>
+        /// Called when a context change occurs.
+        /// </summary>
+        [DispId(16)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void Update();
+        
+        /// <summary>
+        /// Called when an action is initiated.
+        /// </summary>
+        [DispId(17)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void Execute();
+        
+        /// <summary>
+        /// Signals that an OK event has occurred, and specifies the calling interface.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
+        
+        /// <summary>
+        /// Signals that a cancel event has occurred, and specifies the calling interface.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void OnCancel([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
+        
+        /// <summary>
+        /// Signals that an dialog initialization event has occurred, and specifies the calling interface.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void OnInitDialog([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
+    }
+}

@@ -1,0 +1,12 @@
+namespace VelteTix.Worksite.Domain
+{
+    /// <summary>
+    /// The values are not consecutive, so never cast from an ordinal position.
+    /// </summary>
+    public enum SecurityType
+    {
+        Private = 88,
+        Public = 80,
+        View = 86
+    }
+}

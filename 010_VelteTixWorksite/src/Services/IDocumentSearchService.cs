@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using VelteTix.Worksite.Domain;
+
+namespace VelteTix.Worksite.Services
+{
+    /// <summary>
+    /// All search criteria arrive in one settings object.
+    /// </summary>
+    public interface IDocumentSearchService
+    {
+        IList<IDocument> Execute(DocumentSearchSettings settings);
+    }
+}
