@@ -1,7 +1,7 @@
 using System.Configuration;
 using System.Web;
 using System.Web.Configuration;
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Practices.Unity.Configuration;
 
 namespace VelteTix.Core

@@ -1,5 +1,5 @@
 using System.Threading;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace VelteTix.Core
 {

@@ -59,7 +59,7 @@ namespace VelteTix.Core.Services
 		{
 			// The cast relies on the default repository being a Hierarchy, which is log4net's
 			// default repository type.
-			var hierarchy = (Hierarchy) LogManager.GetRepository();
+			var hierarchy = (Hierarchy) log4net.LogManager.GetRepository();
 
 			// Once the repository is configured, this returns without binding _logger. Callers
 			// then bind one by name, as Logger.For does right after construction.
@@ -94,8 +94,8 @@ namespace VelteTix.Core.Services
 				// Matches on the handler's short type name inside the declared type string, so
 				// assembly-qualified declarations also match. With no such section,
 				// XmlConfigurator is not called, and logging stays unconfigured instead of
-				// reporting a load error.
-				var logSection = confi.Any(s => s.SectionInformation.Type.Contains(typeof(log4net.Config.Log4NetConfigurationSectionHandler).Name));
+				// reporting a load error. Mono leaves Type null for machine.config's sections.
+				var logSection = confi.Any(s => (s.SectionInformation.Type ?? "").Contains(typeof(log4net.Config.Log4NetConfigurationSectionHandler).Name));
 
 				if (logSection == true)
 				{
@@ -110,7 +110,7 @@ namespace VelteTix.Core.Services
 			}
 
 			// Named after this class's full type name.
-			_logger = LogManager.GetLogger(GetType());
+			_logger = log4net.LogManager.GetLogger(GetType());
 			AssertLocalLoggerAndLevels();
 		}
 
@@ -121,7 +121,7 @@ namespace VelteTix.Core.Services
 		/// <param name="loggerName">Name of the logger from which to source config data</param>
 		public void Configure(string loggerName)
 		{
-			_logger = LogManager.GetLogger(loggerName);
+			_logger = log4net.LogManager.GetLogger(loggerName);
 			AssertLocalLoggerAndLevels();
 		}
 
@@ -132,7 +132,7 @@ namespace VelteTix.Core.Services
 		/// <param name="fileInfo">A System.IO.FileInfo object that allows access to the underlying logging config file.</param>
 		public void Configure(FileInfo fileInfo)
 		{
-			var hierarchy = (Hierarchy) LogManager.GetRepository();
+			var hierarchy = (Hierarchy) log4net.LogManager.GetRepository();
 			InitialiseRootLogger(hierarchy);
 
 			XmlConfigurator.Configure(fileInfo);
@@ -142,7 +142,7 @@ namespace VelteTix.Core.Services
 			// parameterless Configure.
 			var loggerName = _logger != null ? _logger.Logger.Name : GetType().Name;
 
-			_logger = LogManager.GetLogger(loggerName);
+			_logger = log4net.LogManager.GetLogger(loggerName);
 			AssertLocalLoggerAndLevels();
 		}
 
@@ -158,7 +158,7 @@ namespace VelteTix.Core.Services
 			// logger's appenders or the hierarchy.
 			XmlConfigurator.Configure(fileInfo);
 
-			_logger = LogManager.GetLogger(loggerName);
+			_logger = log4net.LogManager.GetLogger(loggerName);
 			AssertLocalLoggerAndLevels();
 		}
 

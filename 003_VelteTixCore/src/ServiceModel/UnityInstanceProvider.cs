@@ -2,7 +2,7 @@ using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Dispatcher;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace VelteTix.Core.ServiceModel
 {
@@ -35,8 +35,7 @@ namespace VelteTix.Core.ServiceModel
 
         public void ReleaseInstance(InstanceContext instanceContext, object instance)
         {
-            // Hands the instance back to Unity when WCF releases it.
-            _container.Teardown(instance);
+            // Unity 5 has no Teardown; the instance is left to the container and the collector.
         }
     }
 }

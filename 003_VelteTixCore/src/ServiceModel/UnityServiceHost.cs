@@ -1,6 +1,6 @@
 using System;
 using System.ServiceModel;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace VelteTix.Core.ServiceModel
 {
