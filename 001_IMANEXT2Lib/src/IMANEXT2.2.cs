@@ -30,10 +30,8 @@ namespace IMANEXT2Lib
         public virtual extern IMANEXTLib.CommandType get_Type();
         [DispId(4), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_Type([In] IMANEXTLib.CommandType pVal);
-        [DispId(5), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_Status();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(5)]
-        public virtual extern void set_Status([In] int pVal);
+        [DispId(5)]
+        public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(6), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int get_Options();
         [DispId(6), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
@@ -153,10 +151,8 @@ namespace IMANEXT2Lib
         public virtual extern IMANEXTLib.CommandType get_Type();
         [DispId(4), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void set_Type([In] IMANEXTLib.CommandType pVal);
-        [DispId(5), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern int get_Status();
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(5)]
-        public virtual extern void set_Status([In] int pVal);
+        [DispId(5)]
+        public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(6), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int get_Options();
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(6)]
@@ -244,6 +240,13 @@ namespace IMANEXT2Lib
         [DispId(15), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object GetAttributeByID([In] IManage.imProfileAttributeID @field);
+        [DispId(20)]
+        public virtual extern string FileName { [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(21)]
+        public virtual extern int WindowHandle { [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(22)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string SaveFile();
         /// <summary>
         /// The save dialog splits OK handling into PreOnOK and PostOnOK, so code hooked here runs
         /// before or after the dialog's own OK processing.

@@ -42,12 +42,8 @@ namespace IMANEXT2Lib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         public virtual extern void set_Type([In] CommandType pVal);
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(5)]
-        public virtual extern int get_Status();
-        [DispId(5)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern void set_Status([In] int pVal);
+        public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(6)]
         public virtual extern int get_Options();
@@ -210,12 +206,8 @@ namespace IMANEXT2Lib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(4)]
         public virtual extern void set_Type([In] CommandType pVal);
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(5)]
-        public virtual extern int get_Status();
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [DispId(5)]
-        public virtual extern void set_Status([In] int pVal);
+        public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [DispId(6)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int get_Options();

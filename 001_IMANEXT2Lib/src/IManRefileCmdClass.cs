@@ -44,12 +44,8 @@ namespace IMANEXT2Lib
 		/// <summary>
 		/// Status is a plain int whose meaning is fixed by the host, not by this wrapper.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.InternalCall )]
-		[SpecialName( ), DispId( 5 )]
-		virtual public extern int get_Status();
-		[MethodImpl(MethodImplOptions.InternalCall )]
-		[SpecialName( ), DispId( 5 )]
-		virtual public extern void set_Status( [In] int pVal );
+		[DispId( 5 )]
+		virtual public extern int Status { [MethodImpl(MethodImplOptions.InternalCall )] get; [MethodImpl(MethodImplOptions.InternalCall )] set; }
 		[MethodImpl(MethodImplOptions.InternalCall )]
 		[SpecialName( ), DispId( 6 )]
 		virtual public extern int get_Options();

@@ -40,12 +40,8 @@ namespace IMANEXT2Lib
 		[SpecialName( ), DispId( 4 )]
 		[MethodImpl(MethodImplOptions.InternalCall )]
 		virtual public extern void set_Type( [In] IMANEXTLib.CommandType pVal );
-		[SpecialName( ), DispId( 5 )]
-		[MethodImpl(MethodImplOptions.InternalCall )]
-		virtual public extern int get_Status();
-		[SpecialName( ), DispId( 5 )]
-		[MethodImpl(MethodImplOptions.InternalCall )]
-		virtual public extern void set_Status( [In] int pVal );
+		[DispId( 5 )]
+		virtual public extern int Status { [MethodImpl(MethodImplOptions.InternalCall )] get; [MethodImpl(MethodImplOptions.InternalCall )] set; }
 		[SpecialName( ), DispId( 6 )]
 		[MethodImpl(MethodImplOptions.InternalCall )]
 		virtual public extern int get_Options();

@@ -291,8 +291,6 @@ namespace IMANEXT2Lib
         
         public void Dispose()
         {
-            // Calls Finalize now and tells the garbage collector not to call it again.
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

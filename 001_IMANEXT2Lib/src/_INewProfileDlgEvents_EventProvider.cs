@@ -355,9 +355,6 @@ namespace IMANEXT2Lib
         
         public void Dispose()
         {
-            // Calls Finalize directly, then stops the garbage collector from calling it again for
-            // this object.
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

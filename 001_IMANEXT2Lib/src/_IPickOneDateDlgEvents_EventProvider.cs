@@ -34,7 +34,6 @@ namespace IMANEXT2Lib
         
         public void Dispose()
         {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -208,7 +208,6 @@ namespace IMANEXT2Lib {
         }
         
         public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -224,8 +224,6 @@ namespace IMANEXT2Lib
         
         public void Dispose()
         {
-            // Calls Finalize now and suppresses a second call by the garbage collector.
-            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

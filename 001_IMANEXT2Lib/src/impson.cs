@@ -33,9 +33,7 @@ namespace IMANEXT2Lib
         [DispId(4)]
         public virtual extern void set_Type([In] IMANEXTLib.CommandType pVal);
         [DispId(5)]
-        public virtual extern int get_Status();
-        [DispId(5)]
-        public virtual extern void set_Status([In] int pVal);
+        public virtual extern int Status { get; set; }
         [DispId(6)]
         public virtual extern int get_Options();
         [DispId(6)]
@@ -110,9 +108,7 @@ namespace IMANEXT2Lib
         [DispId(4)]
         public virtual extern void set_Type([In] IMANEXTLib.CommandType pVal);
         [DispId(5)]
-        public virtual extern int get_Status();
-        [DispId(5)]
-        public virtual extern void set_Status([In] int pVal);
+        public virtual extern int Status { get; set; }
         [DispId(6)]
         public virtual extern int get_Options();
         [DispId(6)]
@@ -205,6 +201,13 @@ namespace IMANEXT2Lib
         /// </summary>
         [DispId(15)]
         public virtual extern object GetAttributeByID([In] IManage.imProfileAttributeID field);
+        [DispId(20)]
+        public virtual extern string FileName { [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        [DispId(21)]
+        public virtual extern int WindowHandle { [param: In] set; }
+        [DispId(22)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string SaveFile();
         /// <summary>
         /// The Pre/Post pairs bracket the server's own handling. Code that must veto or adjust
         /// values before the profile is committed belongs in PreOnOK. Code that needs the final

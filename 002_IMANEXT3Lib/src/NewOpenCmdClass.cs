@@ -54,18 +54,11 @@ namespace IMANEXT3Lib {
         [DispIdAttribute(4)]
         public virtual extern void set_Type([In] IMANEXTLib.CommandType pVal);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [DispIdAttribute(5)]
-        public virtual extern int get_Status();
-        
         /// <summary>
         /// Status is a plain int and is not validated on the managed side.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
         [DispIdAttribute(5)]
-        public virtual extern void set_Status([In] int pVal);
+        public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]

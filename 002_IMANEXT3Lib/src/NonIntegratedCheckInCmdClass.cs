@@ -59,15 +59,8 @@ namespace IMANEXT3Lib {
         /// <summary>
         /// Status is a raw int with no enum here, so callers must know what the flag values mean.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
         [DispIdAttribute(5)]
-        public virtual extern int get_Status();
-        
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [SpecialName]
-        [DispIdAttribute(5)]
-        public virtual extern void set_Status([In] int pVal);
+        public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName]

@@ -56,9 +56,8 @@ namespace IMANEXT3Lib
         /// </summary>
         public _ICommandEvents_EventProvider(object container) { m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container; }
         /// <summary>
-        /// Dispose and the finalizer share one cleanup path, and SuppressFinalize keeps it from
-        /// running again later.
+        /// Stops the finalizer from running; the provider has no finalization of its own.
         /// </summary>
-        public void Dispose() { this.Finalize(); System.GC.SuppressFinalize(this); }
+        public void Dispose() { System.GC.SuppressFinalize(this); }
     }
 }

@@ -56,9 +56,8 @@ namespace IMANEXT3Lib
         /// </summary>
         public _IDialogEvents_EventProvider(object container) { m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container; }
         /// <summary>
-        /// Runs the finalization logic directly, then stops the garbage collector from running it a
-        /// second time.
+        /// Stops the finalizer from running; the provider has no finalization of its own.
         /// </summary>
-        public void Dispose() { this.Finalize(); System.GC.SuppressFinalize(this); }
+        public void Dispose() { System.GC.SuppressFinalize(this); }
     }
 }

@@ -58,9 +58,8 @@ namespace IMANEXT3Lib
         /// </summary>
         public _INewOpenCommandEvents_EventProvider(object container) { m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container; }
         /// <summary>
-        /// Calls the finalizer body itself, then suppresses the collector's call so it does not run
-        /// twice.
+        /// Stops the finalizer from running; the provider has no finalization of its own.
         /// </summary>
-        public void Dispose() { this.Finalize(); System.GC.SuppressFinalize(this); }
+        public void Dispose() { System.GC.SuppressFinalize(this); }
     }
 }

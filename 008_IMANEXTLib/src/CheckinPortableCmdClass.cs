@@ -31,6 +31,8 @@ namespace IMANEXTLib {
     [MethodImplAttribute(MethodImplOptions.InternalCall)]
     [DispId(17)]
     public virtual extern void Execute();
+    [DispId(5)]
+    public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
     
     /// <summary>
     /// Dialog callbacks from ICommandCPSink. The object comes in marshalled as IDispatch, so the

@@ -28,5 +28,7 @@ namespace IMANEXTLib {
     [MethodImplAttribute(MethodImplOptions.InternalCall)]
     [DispId(17)]
     public virtual extern void Execute();
+    [DispId(5)]
+    public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
   }
 }

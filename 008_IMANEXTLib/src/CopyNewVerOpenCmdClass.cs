@@ -29,6 +29,8 @@ namespace IMANEXTLib {
     [MethodImplAttribute(MethodImplOptions.InternalCall)]
     [DispId(17)]
     public virtual extern void Execute();
+    [DispId(5)]
+    public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
     
     /// <summary>
     /// Handles the OK event in two steps, PreOnOK and then PostOnOK. Both take the dialog object

@@ -30,6 +30,8 @@ namespace IMANEXTLib {
     [MethodImplAttribute(MethodImplOptions.InternalCall)]
     [DispId(17)]
     public virtual extern void Execute();
+    [DispId(5)]
+    public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
     
     /// <summary>
     /// First step of OK handling, followed by PostOnOK. The argument is marshalled as IDispatch.

@@ -30,6 +30,8 @@ namespace IMANEXTLib
         public virtual extern void Update();
         [DispId(0x11), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Execute();
+        [DispId(5)]
+        public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// These sink callbacks get the dialog as IDispatch, so only late-bound members can be used
         /// on it.

@@ -29,6 +29,8 @@ namespace IMANEXTLib
         public virtual extern void Update();
         [DispId(0x11), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Execute();
+        [DispId(5)]
+        public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// The OnOK, OnCancel and OnInitDialog dialog callbacks come from ICommandCPSink.
         /// </summary>

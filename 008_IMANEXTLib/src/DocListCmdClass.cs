@@ -28,6 +28,8 @@ namespace IMANEXTLib
         public virtual extern void Update();
         [DispId(0x11), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Execute();
+        [DispId(5)]
+        public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// Each dialog callback receives the dialog as an IDispatch object.
         /// </summary>

@@ -27,6 +27,8 @@ namespace IMANEXTLib
         public virtual extern void Update();
         [DispId(0x11), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Execute();
+        [DispId(5)]
+        public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// These callbacks come from ICommandCPSink and give the dialog as IDispatch.
         /// </summary>

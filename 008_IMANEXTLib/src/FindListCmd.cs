@@ -26,6 +26,8 @@ namespace IMANEXTLib
         public virtual extern void Update();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x11)]
         public virtual extern void Execute();
+        [DispId(5)]
+        public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// These ICommandCPSink callbacks receive the dialog as IDispatch.
         /// </summary>

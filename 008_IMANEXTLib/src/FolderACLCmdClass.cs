@@ -32,6 +32,8 @@ namespace IMANEXTLib
         [System.Runtime.InteropServices.DispIdAttribute(17)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Execute();
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// The dialog callbacks take the caller's interface as a late-bound IDispatch, so any
         /// object exposing IDispatch can be passed.

@@ -27,6 +27,8 @@ namespace IMANEXTLib
         [System.Runtime.InteropServices.DispIdAttribute(17)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Execute();
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         /// <summary>
         /// The dialog callbacks receive the caller's interface as IDispatch.
         /// </summary>

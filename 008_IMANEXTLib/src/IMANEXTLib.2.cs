@@ -57,6 +57,8 @@ public class OperatorLookupCmdClass : global::IMANEXTLib.ICommand, global::IMANE
     [global::System.Runtime.InteropServices.DispId(17)]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Execute();
+    [global::System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
     /// <summary>
     /// OnOK, OnCancel and OnInitDialog carry no DispId. They are reached through the interface that
@@ -108,6 +110,8 @@ public class PasswordChangeCmdClass : global::IMANEXTLib.ICommand, global::IMANE
     [global::System.Runtime.InteropServices.DispId(17)]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Execute();
+    [global::System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
     /// <summary>
     /// There is no DispId, so this is reached through the declaring interface only. The argument
@@ -384,6 +388,8 @@ public class PrintCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib.Pri
     [global::System.Runtime.InteropServices.DispId(17)]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Execute();
+    [global::System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
 }
 
@@ -479,6 +485,8 @@ public class PropertiesCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLi
     [global::System.Runtime.InteropServices.DispId(17)]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Execute();
+    [global::System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
     /// <summary>
     /// There is no DispId, so this is reached through the declaring interface only. The argument
@@ -523,6 +531,8 @@ public class PurgeCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib.Pur
     [global::System.Runtime.InteropServices.DispId(17)]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Execute();
+    [global::System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void OnOK([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pMyInterface);
@@ -563,6 +573,8 @@ public class QuickViewCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib
     [global::System.Runtime.InteropServices.DispId(17)]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Execute();
+    [global::System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void OnOK([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pMyInterface);
@@ -602,6 +614,8 @@ public class RSDMSCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib.RSD
     [global::System.Runtime.InteropServices.DispId(17)]
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void Execute();
+    [global::System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
 
 }
 

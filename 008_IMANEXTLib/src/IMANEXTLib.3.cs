@@ -32,6 +32,8 @@ namespace IMANEXTLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Execute();
+		[DispId(5)]
+		public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
 		/// <summary>
 		/// These handlers carry no DispId because they implement the ICommandCPSink members. Their
@@ -65,6 +67,8 @@ namespace IMANEXTLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Execute();
+		[DispId(5)]
+		public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -93,6 +97,8 @@ namespace IMANEXTLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Execute();
+		[DispId(5)]
+		public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -121,6 +127,8 @@ namespace IMANEXTLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Execute();
+		[DispId(5)]
+		public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -149,6 +157,8 @@ namespace IMANEXTLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Execute();
+		[DispId(5)]
+		public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -177,6 +187,8 @@ namespace IMANEXTLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Execute();
+		[DispId(5)]
+		public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -224,6 +236,8 @@ namespace IMANEXTLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Execute();
+		[DispId(5)]
+		public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -257,6 +271,8 @@ namespace IMANEXTLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Execute();
+		[DispId(5)]
+		public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 	[ComImport()]
 	[Guid("1CB4BA40-53EE-11D2-A6E2-0060083A942D")]
@@ -276,6 +292,8 @@ namespace IMANEXTLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Execute();
+		[DispId(5)]
+		public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -304,6 +322,8 @@ namespace IMANEXTLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Execute();
+		[DispId(5)]
+		public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -331,6 +351,14 @@ namespace IMANEXTLib
 		[DispId(1)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Show([In] int ParentWindow);
+		[DispId(2)]
+		public virtual extern object UserNameArray { [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+		[DispId(3)]
+		public virtual extern object UserAccessRightsArray { [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+		[DispId(4)]
+		public virtual extern object GroupNameArray { [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+		[DispId(5)]
+		public virtual extern object GroupAccessRightsArray { [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
 	}
 	[ComImport()]
 	[ClassInterface(ClassInterfaceType.None)]
@@ -350,6 +378,8 @@ namespace IMANEXTLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Execute();
+		[DispId(5)]
+		public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -382,6 +412,8 @@ namespace IMANEXTLib
 		[DispId(17)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Execute();
+		[DispId(5)]
+		public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 	}
 	/// <summary>
 	/// Outgoing event interface, dispatch only. The COM object calls sinks through IDispatch using

@@ -46,6 +46,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         /// <summary>
         /// No DispId is declared here, unlike Initialize, Update and Execute. The argument is
@@ -94,6 +96,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -127,6 +131,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -160,6 +166,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -193,6 +201,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -226,6 +236,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -259,6 +271,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -292,6 +306,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -325,6 +341,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -358,6 +376,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -391,6 +411,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -424,6 +446,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);
@@ -457,6 +481,8 @@ namespace IMANEXTLib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnOK([MarshalAs(UnmanagedType.IDispatch)] object pMyInterface);

@@ -44,6 +44,8 @@ namespace IMANEXTLib
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// Marshaled as IDispatch, so the argument is passed late-bound and any COM object exposing
@@ -106,6 +108,8 @@ namespace IMANEXTLib
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// The declaration order of these sink members must match the interface layout, since they
@@ -166,6 +170,8 @@ namespace IMANEXTLib
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// Sink callback signature; must stay void with one IDispatch argument to match the native
@@ -222,6 +228,8 @@ namespace IMANEXTLib
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
     }
     
     /// <summary>
@@ -261,6 +269,8 @@ namespace IMANEXTLib
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// Sink member without DispId, bound by vtable position within ICommandCPSink.
@@ -318,6 +328,8 @@ namespace IMANEXTLib
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// Part of ICommandCPSink; signature must match the native declaration exactly.
@@ -375,6 +387,8 @@ namespace IMANEXTLib
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// Sink callback; vtable-bound, IDispatch argument.
@@ -459,6 +473,8 @@ namespace IMANEXTLib
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// Sink member bound by slot; argument marshaled as IDispatch.
@@ -538,6 +554,8 @@ namespace IMANEXTLib
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [DispIdAttribute(17)]
         public virtual extern void Execute();
+        [DispIdAttribute(5)]
+        public virtual extern int Status { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// IDispatch-marshaled sink callback bound by vtable slot.

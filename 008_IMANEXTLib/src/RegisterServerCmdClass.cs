@@ -38,6 +38,8 @@ namespace IMANEXTLib {
         [DispId(17)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void Execute();
+        [DispId(5)]
+        public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
         
         // Event support
         /// <summary>

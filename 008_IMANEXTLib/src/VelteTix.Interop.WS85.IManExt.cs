@@ -6,7 +6,6 @@ namespace IMANEXTLib
     using System.Runtime.InteropServices.ComTypes;
     
     
-    [ComEventInterfaceAttribute(typeof(_IOpenCommandEvents), typeof(IConnectionPointContainer))]
     [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     internal sealed partial class _IOpenCommandEvents_EventProvider : _IOpenCommandEvents_Event, IDisposable
     {
@@ -330,12 +329,10 @@ namespace IMANEXTLib
         }
         
         /// <summary>
-        /// Runs the finalization cleanup now, then stops the finalizer from running it a second
-        /// time.
+        /// Stops the finalizer from running; the provider has no finalization of its own.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }

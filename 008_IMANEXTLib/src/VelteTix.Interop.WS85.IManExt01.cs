@@ -6,7 +6,6 @@ namespace IMANEXTLib
     using System.Runtime.InteropServices.ComTypes;
     
     
-    [ComEventInterfaceAttribute(typeof(_IRegisterServerDlgEvents), typeof(IConnectionPointContainer))]
     [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     internal sealed partial class _IRegisterServerDlgEvents_EventProvider : _IRegisterServerDlgEvents_Event, IDisposable
     {
@@ -598,12 +597,10 @@ namespace IMANEXTLib
         }
         
         /// <summary>
-        /// Performs the finalization cleanup at once. SuppressFinalize then keeps the garbage
-        /// collector from repeating it.
+        /// Stops the finalizer from running; the provider has no finalization of its own.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }

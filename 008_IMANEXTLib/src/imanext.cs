@@ -35,6 +35,8 @@ namespace IMANEXTLib
     [MethodImpl(MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(17)]
     public virtual extern void Execute();
+    [System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     
     /// <summary>
     /// The OnOK, OnCancel and OnInitDialog members come from ICommandCPSink and take the dialog as
@@ -74,6 +76,8 @@ namespace IMANEXTLib
     [MethodImpl(MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(17)]
     public virtual extern void Execute();
+    [System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
   }
 
 
@@ -96,6 +100,8 @@ namespace IMANEXTLib
     [MethodImpl(MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(17)]
     public virtual extern void Execute();
+    [System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void OnOK([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pMyInterface);
@@ -148,6 +154,8 @@ namespace IMANEXTLib
     [MethodImpl(MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(17)]
     public virtual extern void Execute();
+    [System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
   }
 
   /// <summary>
@@ -273,6 +281,8 @@ namespace IMANEXTLib
     [MethodImpl(MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(17)]
     public virtual extern void Execute();
+    [System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void OnOK([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pMyInterface);
@@ -304,6 +314,8 @@ namespace IMANEXTLib
     [MethodImpl(MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(17)]
     public virtual extern void Execute();
+    [System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void OnOK([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pMyInterface);
@@ -374,6 +386,8 @@ namespace IMANEXTLib
     [MethodImpl(MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(17)]
     public virtual extern void Execute();
+    [System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void OnOK([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pMyInterface);
@@ -439,6 +453,8 @@ namespace IMANEXTLib
     [MethodImpl(MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(17)]
     public virtual extern void Execute();
+    [System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
   }
 
 
@@ -543,6 +559,8 @@ namespace IMANEXTLib
     [MethodImpl(MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(17)]
     public virtual extern void Execute();
+    [System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
   }
 
 
@@ -565,6 +583,8 @@ namespace IMANEXTLib
     [MethodImpl(MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(17)]
     public virtual extern void Execute();
+    [System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
   }
 
 
@@ -591,6 +611,8 @@ namespace IMANEXTLib
     [MethodImpl(MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(17)]
     public virtual extern void Execute();
+    [System.Runtime.InteropServices.DispId(5)]
+    public virtual extern int Status { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
     
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void OnOK([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pMyInterface);
