@@ -46,7 +46,7 @@ namespace IMHandler
             // all work is handed to it. This process waits for the copy to exit and then does
             // nothing else.
             string sHandler = Assembly.GetExecutingAssembly().Location;
-            sHandler = sHandler.Substring(0, sHandler.LastIndexOf("\\") + 1);
+            sHandler = sHandler.Substring(0, sHandler.LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar }) + 1);
             sHandler += "IMHandler\\IMHandler.exe";
             if (File.Exists(sHandler))
             {
@@ -695,8 +695,8 @@ namespace IMHandler
             {
                 oProfile.Add(ProfileAttribute.Type, sProfileType);
                 oProfile.Add(ProfileAttribute.Class, gsClass);
-                oProfile.Add(ProfileAttribute.Author, sCreator);
-                oProfile.Add(ProfileAttribute.Operator, sCreator);
+                oProfile.Add(ProfileAttribute.AuthorId, sCreator);
+                oProfile.Add(ProfileAttribute.OperatorId, sCreator);
             }
             catch (Exception ex)
             {
@@ -1098,8 +1098,8 @@ namespace IMHandler
                 {
                     oProfile.Add(ProfileAttribute.Type, sProfileType);
                     oProfile.Add(ProfileAttribute.Class, gsClass);
-                    oProfile.Add(ProfileAttribute.Author, sCreator);
-                    oProfile.Add(ProfileAttribute.Operator, sCreator);
+                    oProfile.Add(ProfileAttribute.AuthorId, sCreator);
+                    oProfile.Add(ProfileAttribute.OperatorId, sCreator);
                 }
                 catch (Exception)
                 {
@@ -1450,7 +1450,9 @@ namespace IMHandler
                     }
                     try
                     {
-                        oStartInfo = new ProcessStartInfo(sFilePath);
+                        // Mono's shell execute no longer falls back to xdg-open, so under Mono the
+                        // desktop shell is named, with the path in its own form.
+                        oStartInfo = Type.GetType("Mono.Runtime") == null ? new ProcessStartInfo(sFilePath) : new ProcessStartInfo("xdg-open", "\"" + sFilePath.Replace('\\', '/') + "\"");
                     }
                     catch (Exception)
                     {
@@ -1532,7 +1534,7 @@ namespace IMHandler
                 }
                 try
                 {
-                    oStartInfo = new ProcessStartInfo(sFilePath);
+                    oStartInfo = Type.GetType("Mono.Runtime") == null ? new ProcessStartInfo(sFilePath) : new ProcessStartInfo("xdg-open", "\"" + sFilePath.Replace('\\', '/') + "\"");
                 }
                 catch (Exception)
                 {

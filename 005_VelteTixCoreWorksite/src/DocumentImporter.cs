@@ -74,7 +74,7 @@ public class DocumentImporter : IDocumentImporter
             {
               // Each failing attribute is reported with its key and value so the bad field can be
               // identified.
-              throw new ProfileAttributeAssignmentException(item.Key, Convert.ToString(item.Value), ex);
+              throw new ProfileAttributeAssignmentException((imProfileAttributeID)item.Key, Convert.ToString(item.Value), ex);
             }
           }
         }

@@ -20,7 +20,7 @@ namespace VelteTix.Core.Worksite
             _connection = connection;
         }
 
-        public void Execute(IDocumentImporterWithDialogSettings settings)
+        public string Execute(IDocumentImporterWithDialogSettings settings)
         {
             ImExt2.IManFileSaveDlg saver = null;
             try
@@ -35,12 +35,12 @@ namespace VelteTix.Core.Worksite
                 {
                     var uiThreadSaver = (ImExt2.IManFileSaveDlg) o;
                     foreach (var attribute in settings.ProfileAttributes)
-                        ((ImExt2.IIManFileSaveDlg) uiThreadSaver).SetAttributeValueByID(attribute.Key, attribute.Value, true);
+                        ((ImExt2.IIManFileSaveDlg) uiThreadSaver).SetAttributeValueByID((IManage.imProfileAttributeID)attribute.Key, attribute.Value, true);
                 });
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start(saver);
                 thread.Join();
-                saver.SaveFile();
+                return saver.SaveFile();
             }
             finally
             {

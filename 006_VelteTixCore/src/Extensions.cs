@@ -1,4 +1,4 @@
-using System.Web.Script.Serialization;
+using Newtonsoft.Json;
 
 namespace VelteTix.Core
 {
@@ -9,7 +9,7 @@ namespace VelteTix.Core
         /// </summary>
         public static string ToJson(this object obj)
         {
-            return new JavaScriptSerializer().Serialize(obj);
+            return JsonConvert.SerializeObject(obj, new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore });
         }
     }
 }

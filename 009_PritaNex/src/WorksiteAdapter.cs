@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 
-using Microsoft.Practices.Unity;
+using Unity;
 
 using PritaNex.Domain;
 
@@ -133,7 +133,7 @@ namespace PritaNex
                 string filePath = GetWorkspacePathFromCustomValues(pathBuilder, custom1, custom2);
                 if (string.IsNullOrEmpty(filePath))
                 {
-                    filePath = pathBuilder.Build(WorkAreaPath.WorkFileFolder);
+                    filePath = pathBuilder.Build(WorkAreaPath.Worklist);
                 }
 
                 var settings = new EnhancedFileSaveCmdSettings
@@ -282,7 +282,7 @@ namespace PritaNex
                 Databases = new List<string>(new[] {args.Database}),
                 SearchParameters = new Dictionary<WorksiteProfileAttribute, string>
                                         {
-                                            { WorksiteProfileAttribute.DMSParentFolder, folderId }
+                                            { WorksiteProfileAttribute.ContainerId, folderId }
                                         },
                 RecursiveSearch = args.RecursiveSearch
             };
@@ -418,8 +418,8 @@ namespace PritaNex
                 Databases = new List<string>(new[] { database }),
                 SearchParameters = new Dictionary<WorkspaceSearchAttributes, string>
                                         {
-                                            { WorkspaceSearchAttributes.Custom1, custom1 },
-                                            { WorkspaceSearchAttributes.Custom2, custom2 }
+                                            { WorkspaceSearchAttributes.ProfileCustom1, custom1 },
+                                            { WorkspaceSearchAttributes.ProfileCustom2, custom2 }
                                         }
             };
 
@@ -428,7 +428,8 @@ namespace PritaNex
             if (workspaces.Count == 1)
             {
                 int workspaceId = workspaces[0].WorkspaceId;
-                string folderUNCPath = folderPath;
+                // A folder's path reads "\Documents\Legal"; callers also pass it without the leading backslash.
+                string folderUNCPath = "\\" + (folderPath ?? "").TrimStart('\\');
                 var folderSearchService = _container.Resolve<IFolderSearchService>();
 
                 var folderSearchSettings = new FolderSearchSettings
@@ -437,11 +438,11 @@ namespace PritaNex
                                                    SearchParameters = new Dictionary<FolderSearchAttributes, string>
                                                                           {
                                                                               {
-                                                                                  FolderSearchAttributes.WorkspaceIdEvlavel,
+                                                                                  FolderSearchAttributes.RootFolderId,
                                                                                   Convert.ToString(workspaceId)
                                                                               },
                                                                               {
-                                                                                  FolderSearchAttributes.FullPathUNC,
+                                                                                  FolderSearchAttributes.FolderPath,
                                                                                   folderUNCPath
                                                                               }
                                                                           }

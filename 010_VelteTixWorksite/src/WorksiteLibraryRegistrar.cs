@@ -1,4 +1,5 @@
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Lifetime;
 using VelteTix.Core;
 using VelteTix.Worksite.Services;
 

@@ -1,4 +1,4 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using VelteTix.Core;
 using VelteTix.Worksite.Extensibility.Commands;
 

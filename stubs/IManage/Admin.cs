@@ -1,5 +1,6 @@
 // Stand-in for the document server's administration object model (IMANADMIN) and the client namespaces named in usings.
 using System;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using IMANADMIN;
 
@@ -24,18 +25,21 @@ namespace IMANADMIN
         void InsertParentCustomField(imCustomParentLookups attribute, string id, string description);
     }
 
+    [ComImport, Guid("1c1f6a0e-2b51-4bf7-9d0a-7e6b3c2a1f10")]
     public class NRTDMSClass : NRTDMS
     {
-        static NRTDMSClass() { IManage.Activation.ComActivator.EnsureRegistered(); }
-        public NRTSessions Sessions { get; } = new IManage.Store.AdminSessions();
+        public virtual extern NRTSessions Sessions { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
     }
 }
 
 namespace IManage.Store
 {
-    public class AdminSessions : NRTSessions { public IMANADMIN.NRTSession Add(string server) => new AdminSession(server); }
+    [Guid("1c1f6a0e-2b51-4bf7-9d0a-7e6b3c2a1f10")]
+    public class AdminDms : NRTDMS { public NRTSessions Sessions => TearOff.Wrap<NRTSessions>(new AdminSessions()); }
 
-    public class AdminSession : IMANADMIN.NRTSession, NRTDatabases
+    public class AdminSessions : NRTSessions { public IMANADMIN.NRTSession Add(string server) => TearOff.Wrap<IMANADMIN.NRTSession>(new AdminSession(server)); }
+
+    public class AdminSession : IMANADMIN.NRTSession
     {
         readonly Session session;
         public AdminSession(string server) { session = new Session(null, server); }
@@ -43,8 +47,13 @@ namespace IManage.Store
         public string UserID => session.UserID;
         public void Login(string userId, string password) => session.Login(userId, password);
         public void TrustedLogin() => session.TrustedLogin();
-        public NRTDatabases Databases => this;
-        public IMANADMIN.INRTDatabase this[string name] => new AdminDatabase(session.Databases.ItemByName(name).Name);
+        public NRTDatabases Databases => TearOff.Wrap<NRTDatabases>(new AdminDatabases { Session = session });
+    }
+
+    public class AdminDatabases : NRTDatabases
+    {
+        public Session Session;
+        public IMANADMIN.INRTDatabase this[string name] => new AdminDatabase(Session.Databases.ItemByName(name).Name);
     }
 
     public class AdminDatabase : IMANADMIN.INRTDatabase, INRTDatabase2

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using IManage.Activation;
 
 namespace IManage.Store
 {
@@ -39,7 +38,8 @@ namespace IManage.Store
         public IManAdditionalProperties AdditionalProperties => Com<IManAdditionalProperties>(new PropList(() => R.Props, a => Mut(r => a(r.Props))));
         public IManCustomProperties CustomProperties => new CustomProps(this);
         public IManFolderLocation Location => new FolderLocation(this);
-        public IManContents Contents => Com<IManContents>(new ContentList(session, db, id));
+        public IManContents Contents => Com<IManContents>(R.Kind != (int)imObjectType.imDocumentSearchFolder ? new ContentList(session, db, id)
+            : new ContentList(session.FindDocuments(R.Databases, new ProfileSearchParams(R.Search).Items)));
         public IManFolders SubFolders => Children(null);
         public IManFolders DocumentFolders => Children(imObjectType.imDocumentFolder);
 
@@ -135,7 +135,7 @@ namespace IManage.Store
             }
         }
 
-        public static T Com<T>(object managed) => (T)ComActivator.AsComObject(managed);
+        public static T Com<T>(object managed) where T : class => TearOff.Wrap<T>(managed);
 
         class CustomProps : IManCustomProperties
         {
@@ -251,8 +251,8 @@ namespace IManage.Store
         public void Add(string name, string value) => mut(l => { var p = l.FirstOrDefault(x => x.Name == name); if (p != null) p.Value = value; else l.Add(new Prop(name, value)); });
         public bool ContainsByName(string name) => get().Any(p => p.Name == name);
         public int Count => get().Count;
-        public IManAdditionalProperty ItemByIndex(int index) => new PropItem(this, get()[index - 1].Name);
-        public IManAdditionalProperty ItemByName(string name) => ContainsByName(name) ? new PropItem(this, name) : throw Util.Fail("No property " + name);
+        public IManAdditionalProperty ItemByIndex(int index) => Folder.Com<IManAdditionalProperty>(new PropItem(this, get()[index - 1].Name));
+        public IManAdditionalProperty ItemByName(string name) => ContainsByName(name) ? Folder.Com<IManAdditionalProperty>(new PropItem(this, name)) : throw Util.Fail("No property " + name);
         public IEnumerator GetEnumerator() => get().Select(p => new PropItem(this, p.Name)).ToList().GetEnumerator();
 
         class PropItem : IManAdditionalProperty

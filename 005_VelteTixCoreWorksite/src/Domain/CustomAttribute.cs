@@ -21,7 +21,7 @@ namespace VelteTix.Core.Worksite.Domain
             Name = worksiteAttribute.Name;
             Description = worksiteAttribute.Description;
             Enabled = worksiteAttribute.Enabled;
-            Type = worksiteAttribute.Type;
+            Type = (ProfileAttribute)worksiteAttribute.Type;
         }
 
         public string Id { get; set; }

@@ -8,21 +8,6 @@ using System.Runtime.InteropServices;
 namespace PritaNex.Domain
 {
     /// <summary>
-    /// COM aware interface for Documents
-    /// </summary>
-    [ComVisible(false)]
-    [InterfaceType(ComInterfaceType.InterfaceIsDual)]
-    public interface IDocuments
-    {
-        int Count();
-        IDocument this[int index] { get; set; }
-        int Add(IDocument document);
-        void Insert(int index,IDocument document);
-        void Remove(IDocument document);
-        bool Contains(IDocument document);
-    }
-
-    /// <summary>
     /// This class is built on the CollectionBase class to easily utilize all
     /// the features of a strongly typed collection.
     /// </summary>
@@ -115,7 +100,7 @@ namespace PritaNex.Domain
         {
             // Cast throws InvalidCastException at the first item that is not an IDocument, and
             // only once enumeration reaches it.
-            return List.Cast<IDocument>().GetEnumerator();
+            return InnerList.Cast<IDocument>().GetEnumerator();
         }
     }
 

@@ -21,7 +21,7 @@ namespace VelteTix.Worksite.Domain
 			this.Name = worksiteAttribute.Name;
 			this.Description = worksiteAttribute.Description;
 			this.Enabled = worksiteAttribute.Enabled;
-			this.Type = worksiteAttribute.Type;
+			this.Type = (ProfileAttribute)worksiteAttribute.Type;
 		}
 
 		public string Id { get; set; }

@@ -5,6 +5,7 @@ namespace VelteTix.Worksite.Domain
     /// </summary>
     public enum SecurityType
     {
+        Default = 0,
         Private = 88,
         Public = 80,
         View = 86

@@ -92,7 +92,7 @@ namespace VelteTix.Worksite.Services
                         catch (Exception error)
                         {
                             throw new
-                                ProfileAttributeAssignmentException(profileAttribute.Key,
+                                ProfileAttributeAssignmentException((imProfileAttributeID)profileAttribute.Key,
                                                                     Convert.ToString(profileAttribute.Value), error);
                         }
                     }

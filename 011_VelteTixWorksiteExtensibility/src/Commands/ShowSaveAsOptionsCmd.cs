@@ -5,6 +5,7 @@ using IManage;
 using IMANEXTLib;
 using IMANEXT2Lib;
 using VelteTix.Worksite.Extensibility.Domain;
+using SaveAsDisposition = VelteTix.Worksite.Extensibility.Domain.SaveAsDisposition;
 using System.Runtime.InteropServices;
 
 namespace VelteTix.Worksite.Extensibility.Commands

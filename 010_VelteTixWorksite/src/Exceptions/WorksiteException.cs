@@ -1,0 +1,20 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace VelteTix.Worksite.Exceptions
+{
+    /// <summary>
+    /// Base type for the library's WorkSite errors, so callers can catch one type.
+    /// </summary>
+    [Serializable]
+    public class WorksiteException : Exception
+    {
+        public WorksiteException() { }
+
+        public WorksiteException(string message) : base(message) { }
+
+        public WorksiteException(string message, Exception inner) : base(message, inner) { }
+
+        protected WorksiteException(SerializationInfo info, StreamingContext context) : base(info, context) { }
+    }
+}
