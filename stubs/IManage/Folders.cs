@@ -114,6 +114,11 @@ namespace IManage.Store
             return id == null ? null : Disk.Read(d => d.Db(db).Lookups.FirstOrDefault(l => l.Attr == custom && Util.Eq(l.Id, id) && Util.Eq(l.Parent ?? "", parent ?? ""))?.Description);
         }
 
+        public static IEnumerable<int> Above(DbRec db, int id)
+        {
+            for (var f = db.Folder(id); f != null; f = db.Folder(f.Parent)) yield return f.Id;
+        }
+
         public static int RootId(DbRec db, int id)
         {
             for (var f = db.Folder(id); f != null; f = db.Folder(f.Parent)) if (f.Parent == 0) return f.Id;

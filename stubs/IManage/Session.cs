@@ -13,9 +13,9 @@ namespace IManage
     {
         static ManDMSClass() { Activation.ComActivator.EnsureRegistered(); }
         readonly SessionList sessions;
-        public ManDMSClass() { sessions = new SessionList(this, GetType() != typeof(ManDMSClass)); }
+        public ManDMSClass() { sessions = new SessionList(this); }
         public string ApplicationName { get; set; }
-        public IManSessions Sessions => sessions.Com ? TearOff.Wrap<IManSessions>(sessions) : sessions;
+        public IManSessions Sessions => sessions;
         public IManFolderSearchParameters CreateFolderSearchParameters() => new FolderSearchParams();
         public IManProfileSearchParameters CreateProfileSearchParameters() => new ProfileSearchParams();
         public IManWorkspaceSearchParameters CreateWorkspaceSearchParameters() => new FolderSearchParams();
@@ -33,16 +33,10 @@ namespace IManage
 
     [ComImport, Guid("ee5e3cd6-30aa-8bf6-b264-21bd0f1ebf21")]
     public class ManAndQueryClass { }
-
-    [ComImport, Guid("3f0c5b8e-7d21-4c6a-a0e4-9b7f2d5c1e63")]
-    public class ManDMSCoClass { }
 }
 
 namespace IManage.Store
 {
-    // `new ManDMS()` (a COM client's way) gives this one through the activator: it hands sessions and databases out as COM objects
-    [Guid("3f0c5b8e-7d21-4c6a-a0e4-9b7f2d5c1e63")] public class ComManDMS : ManDMSClass { }
-
     [Guid("7c2d0b6c-d65b-fea5-5b81-3ea4944591fa")]
     public class StringList : ManStrings
     {
@@ -93,17 +87,15 @@ namespace IManage.Store
     public class SessionList : IManSessions
     {
         readonly ManDMSClass dms;
-        public readonly bool Com;
         public readonly List<Session> Items = new List<Session>();
-        public SessionList(ManDMSClass dms, bool com) { this.dms = dms; Com = com; }
-        public IManSession Add(string server) { var s = new Session(dms, server) { Com = Com }; Items.Add(s); return Com ? TearOff.Wrap<IManSession>(s) : s; }
+        public SessionList(ManDMSClass dms) { this.dms = dms; }
+        public IManSession Add(string server) { var s = new Session(dms, server); Items.Add(s); return s; }
         public void Clear() { foreach (var s in Items) s.Connected = false; Items.Clear(); }
     }
 
     public class Session : IManSession, NRTSession
     {
         public Session(IManDMS dms, string server) { DMS = dms; Alias = server; }
-        public bool Com;
         public string Alias { get; }
         public IManDMS DMS { get; }
         public bool Connected { get; set; }
@@ -111,14 +103,7 @@ namespace IManage.Store
         public bool AllVersions { get; set; }
         public int MaxRowsForSearch { get; set; }
         public int MaxRowsNonSearch { get; set; }
-        public IManDatabases Databases
-        {
-            get
-            {
-                var list = new DatabaseList(Disk.Read(d => d.Dbs.Select(db => new Database(this, db.Name)).ToList()), this);
-                return Com ? TearOff.Wrap<IManDatabases>(list) : list;
-            }
-        }
+        public IManDatabases Databases => new DatabaseList(Disk.Read(d => d.Dbs.Select(db => new Database(this, db.Name)).ToList()), this);
         public IManWorkArea WorkArea => new WorkArea(this);
         public void InvalidateDatabaseMembers() { }
         public void TrustedLogin() => Login(Environment.UserName, null);
@@ -157,18 +142,18 @@ namespace IManage.Store
         }
 
         public IManContents SearchDocuments(ManStrings databases, IManProfileSearchParameters parameters, bool flag)
-            => new ContentList(FindDocuments(StringList.Of(databases), ProfileSearchParams.Of(parameters)));
+            => new ContentList(FindDocuments(StringList.Of(databases), ProfileSearchParams.Of(parameters), flag));
 
-        public List<Document> FindDocuments(List<string> dbs, List<Param> ps)
+        public List<Document> FindDocuments(List<string> dbs, List<Param> ps, bool recursive = false)
         {
             var docs = Disk.Read(d => d.Dbs.Where(db => dbs.Any(n => Util.Eq(n, db.Name))).SelectMany(db => db.Docs
                 .Where(doc => AllVersions || doc.Version == db.Docs.Where(x => x.Number == doc.Number).Max(x => x.Version))
-                .Where(doc => ps.All(p => DocMatches(db, doc, p)))
+                .Where(doc => ps.All(p => DocMatches(db, doc, p, recursive)))
                 .Select(doc => new Document(this, db.Name, Disk.Clone(doc)))).ToList());
             return MaxRowsForSearch > 0 ? docs.Take(MaxRowsForSearch).ToList() : docs;
         }
 
-        static bool DocMatches(DbRec db, DocRec doc, Param p)
+        static bool DocMatches(DbRec db, DocRec doc, Param p, bool recursive)
         {
             switch (p.Attr)
             {
@@ -176,6 +161,9 @@ namespace IManage.Store
                 case 1: return Util.Like(doc.Number, p.Value);
                 case 2: return Util.Like(doc.Version, p.Value);
                 case 19: return Util.Like(doc.InUseBy, p.Value);
+                case 89: // the containing folder (by id or object id), or with a recursive search any folder above it
+                    return db.Links.Where(l => l.Doc == doc.Key).Any(l => Folder.Above(db, l.Folder).Take(recursive ? int.MaxValue : 1)
+                        .Any(f => Util.Like(f, p.Value) || Util.Like(db.Name + "!folder:" + f, p.Value)));
                 case (int)imProfileAttributeID.imProfileFolderID:
                     return db.Links.Where(l => l.Doc == doc.Key).Any(l => Util.Like(l.Folder, p.Value) || Util.Like(Folder.RootId(db, l.Folder), p.Value));
                 default: return Util.Like(doc.Attr(p.Attr), p.Value);

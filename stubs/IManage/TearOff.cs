@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace IManage.Store
 {
-    static class TearOff
+    public static class TearOff
     {
         delegate int QueryInterfaceFn(IntPtr self, ref Guid iid, out IntPtr ppv);
         static readonly QueryInterfaceFn queryInterface = QueryInterface;

@@ -43,7 +43,7 @@ namespace IMHandler.Tests.Extensibility
 
         static T Resolve<T>() => UnityInstance.Container.Resolve<T>();
 
-        Dictionary<WsAttr, object> Profile => new Dictionary<WsAttr, object> { { WsAttr.Custom1, _client }, { WsAttr.Custom2, "M1" } };
+        Dictionary<WsAttr, object> Profile => new Dictionary<WsAttr, object> { { WsAttr.Custom1, _client }, { WsAttr.Custom2, "M1" }, { WsAttr.Class, "DOC" } };
 
         static string LocalFile(string text)
         {

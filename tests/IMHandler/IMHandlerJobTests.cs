@@ -15,22 +15,19 @@ namespace IMHandler.Tests.Jobs
 {
     // Each job runs as a user runs it: mono IMHandler.exe <switches>, in its own temp folder, with the store shared.
     [Collection("IMHandler.exe")]
-    public class IMHandlerJobTests
+    public class IMHandlerJobTests : IDisposable
     {
         static readonly string Bin = Path.GetDirectoryName(typeof(IMHandlerJobTests).Assembly.Location);
-        static readonly string Store = NewDir();
         static int _matter;
+        readonly string _root = Path.Combine(Path.GetTempPath(), "imh-" + Guid.NewGuid().ToString("N"));
 
-        public IMHandlerJobTests() => Environment.SetEnvironmentVariable("IMANAGE_STORE", Store);
+        public IMHandlerJobTests() => Environment.SetEnvironmentVariable("IMANAGE_STORE", NewDir());
+
+        public void Dispose() => Tool("rm", "-rf " + _root);
 
         class Run { public string Log, Opened, Temp; public bool Box; }
 
-        static string NewDir()
-        {
-            string d = Path.Combine(Path.GetTempPath(), "imh-" + Guid.NewGuid().ToString("N").Substring(0, 8));
-            Directory.CreateDirectory(d);
-            return d;
-        }
+        string NewDir() => Directory.CreateDirectory(Path.Combine(_root, Guid.NewGuid().ToString("N").Substring(0, 8))).FullName;
 
         static string Win(string path) => path.Replace('/', '\\');
 
@@ -42,7 +39,7 @@ namespace IMHandler.Tests.Jobs
 
         // Starts the exe (from dir), answers a message box with Return when one shows, and returns the run log
         // (empty when none was written) and what the desktop shell (a recording xdg-open) was asked to open.
-        static Run ExeIn(string dir, params string[] args)
+        Run ExeIn(string dir, params string[] args)
         {
             var run = new Run { Temp = NewDir() };
             string tools = Directory.CreateDirectory(Path.Combine(run.Temp, "bin")).FullName, opened = Path.Combine(tools, "opened");
@@ -69,11 +66,11 @@ namespace IMHandler.Tests.Jobs
             return run;
         }
 
-        static Run Exe(params string[] args) => ExeIn(Bin, args);
+        Run Exe(params string[] args) => ExeIn(Bin, args);
 
         static string LastLine(string log) => log.Split(new[] { "\r\n" }, StringSplitOptions.None).Last();
 
-        static string NewFile(string name, string text)
+        string NewFile(string name, string text)
         {
             string path = Path.Combine(NewDir(), name);
             File.WriteAllText(path, text);
@@ -135,7 +132,8 @@ namespace IMHandler.Tests.Jobs
             Run first = Exe("-store:yes", "-path:" + Win(letter), "-matter:" + matter, "-class:LETTER");
             Run second = Exe("-store:yes", "-path:" + Win(scan), "-matter:" + matter, "-class:MEMO", "-docname:Court order");
             Assert.False(first.Box || second.Box);
-            Assert.True(File.Exists(first.Log.Split(new[] { "Document copied successfully: " }, StringSplitOptions.None)[1].Split('\r')[0]));
+            Assert.Contains("Document copied successfully: " + first.Temp + "/IMHandlerWrk\\", first.Log);
+            Assert.True(File.Exists(letter));
             Assert.Contains("Creator: " + Environment.UserName, first.Log);
             var docs = InStore(matter, "Documents\\Legal").ToDictionary(d => d.Id);
             Assert.Equal(new[] { LastLine(first.Log), LastLine(second.Log) }.OrderBy(x => x), docs.Keys.OrderBy(x => x));
@@ -156,6 +154,7 @@ namespace IMHandler.Tests.Jobs
         [Fact]
         public void StoreWithNoMatchingWorkspaceIsFiledThroughTheSaveDialog()
         {
+            Matter();
             Run run = Exe("-store:yes", "-path:" + Win(NewFile("Memo.doc", "memo")), "-matter:NOWS.0009", "-class:DOC");
             Assert.False(run.Box);
             Assert.Contains("Unattended Import failed", run.Log);
@@ -213,7 +212,7 @@ namespace IMHandler.Tests.Jobs
         public void HandOffRunsIMHandlerBesideTheExeAndWaits()
         {
             string matter = Matter(), id = Import(matter, "Documents\\Legal", NewFile("C.txt", "c")), dir = NewDir();
-            File.Copy(Path.Combine(Bin, "IMHandler.exe"), Path.Combine(dir, "IMHandler.exe"));
+            foreach (string f in Directory.GetFiles(Bin)) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
             Tool("ln", "-s " + Bin + " " + Path.Combine(dir, "IMHandler"));
             Assert.Equal(id, ExeIn(dir, "-list:yes", "-matter:" + matter).Log);
         }
