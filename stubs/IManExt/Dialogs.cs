@@ -42,7 +42,7 @@ namespace IManExt.StandIn
                 var workspace = session.SearchWorkspaces(names, search, session.DMS.CreateWorkspaceSearchParameters()).Cast<IManWorkspace>().FirstOrDefault();
                 folder = workspace?.DocumentFolders.Cast<IManFolder>().FirstOrDefault() ?? (IManFolder)workspace;
             }
-            dbName = dbName ?? session.Databases.Cast<IManDatabase>().FirstOrDefault()?.Name;
+            foreach (IManDatabase db in session.Databases) { dbName = dbName ?? db.Name; break; }
             if (folder == null && dbName == null) return null;
             IManDocument doc = folder != null ? ((IManDocuments2)folder.Contents).CreateDocument() : session.Databases.ItemByName(dbName).CreateDocument();
             if (Value(imProfileAttributeID.imProfileDescription) == null) doc.SetAttributeByID(imProfileAttributeID.imProfileDescription, Path.GetFileNameWithoutExtension(FileName));

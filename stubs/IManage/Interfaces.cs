@@ -165,7 +165,7 @@ namespace IManage
         object GetObjectByID(string id);
         IManTabContents GetTabWithContentsBySID(string id);
     }
-    [ComImport, Guid("16d1fbcc-adb0-3d0d-05e9-659fc3ae15a4"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), CoClass(typeof(ManDMSClass))]
+    [ComImport, Guid("16d1fbcc-adb0-3d0d-05e9-659fc3ae15a4"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), CoClass(typeof(ManDMSCom))]
     public interface ManDMS : IManDMS, IManDMS2 { }
     [ComImport, Guid("6a8985eb-560f-7c79-a9eb-5a754f506ecd"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IManDMS2

@@ -9,6 +9,7 @@ using IManage.Store;
 
 namespace IManage
 {
+    [Guid("3e0f6a27-94c1-4d8b-b5a2-71c9e8d40f13")]
     public class ManDMSClass : ManDMS
     {
         static ManDMSClass() { Activation.ComActivator.EnsureRegistered(); }
@@ -23,6 +24,9 @@ namespace IManage
         public IManTabContents GetTabWithContentsBySID(string id) => new TabContents { Tab = (IManTab)Current.Resolve(id) };
         Session Current => sessions.Items.FirstOrDefault(s => s.Connected) ?? throw Util.Fail("No connected session");
     }
+
+    [ComImport, Guid("3e0f6a27-94c1-4d8b-b5a2-71c9e8d40f13")]
+    public class ManDMSCom { }
 
     [ComImport, Guid("7c2d0b6c-d65b-fea5-5b81-3ea4944591fa")]
     public class ManStringsClass : ManStrings
@@ -89,7 +93,7 @@ namespace IManage.Store
         readonly ManDMSClass dms;
         public readonly List<Session> Items = new List<Session>();
         public SessionList(ManDMSClass dms) { this.dms = dms; }
-        public IManSession Add(string server) { var s = new Session(dms, server); Items.Add(s); return s; }
+        public IManSession Add(string server) { var s = new Session(dms, server); Items.Add(s); return TearOff.Wrap<IManSession>(s); }
         public void Clear() { foreach (var s in Items) s.Connected = false; Items.Clear(); }
     }
 
@@ -103,7 +107,7 @@ namespace IManage.Store
         public bool AllVersions { get; set; }
         public int MaxRowsForSearch { get; set; }
         public int MaxRowsNonSearch { get; set; }
-        public IManDatabases Databases => new DatabaseList(Disk.Read(d => d.Dbs.Select(db => new Database(this, db.Name)).ToList()), this);
+        public IManDatabases Databases => TearOff.Wrap<IManDatabases>(new DatabaseList(Disk.Read(d => d.Dbs.Select(db => new Database(this, db.Name)).ToList()), this));
         public IManWorkArea WorkArea => new WorkArea(this);
         public void InvalidateDatabaseMembers() { }
         public void TrustedLogin() => Login(Environment.UserName, null);

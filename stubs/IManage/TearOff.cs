@@ -1,6 +1,8 @@
 // Stand-in for the server's COM identity of handed-out objects: wraps a managed object as an RCW over a copy of its Mono
 // CCW entry ({vtable, ccw}, QueryInterface replaced), which Mono does not take for its own CCW, so the object stays a COM
 // object even when it is returned through a call on another RCW (ComActivator.AsComObject's RCW arrives unwrapped there).
+// A tear-off keeps its reference on the object for the process: its AddRef/Release (stubs/ole32) count nothing, as Mono
+// frees the CCWs of a domain's objects before it releases the domain's RCWs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +14,8 @@ namespace IManage.Store
     {
         delegate int QueryInterfaceFn(IntPtr self, ref Guid iid, out IntPtr ppv);
         static readonly QueryInterfaceFn queryInterface = QueryInterface;
-        static readonly IntPtr queryInterfacePtr = Marshal.GetFunctionPointerForDelegate(queryInterface);
+        static readonly IntPtr queryInterfacePtr = Marshal.GetFunctionPointerForDelegate(queryInterface), refPtr = GetTearOffRef();
+        [DllImport("libole32.so")] static extern IntPtr GetTearOffRef();
         static readonly Dictionary<IntPtr, IntPtr> realOf = new Dictionary<IntPtr, IntPtr>(), fakeOf = new Dictionary<IntPtr, IntPtr>();
         static readonly Dictionary<Guid, int> slots = typeof(TearOff).Assembly.GetTypes().Where(t => t.IsInterface && t.IsImport)
             .ToDictionary(t => t.GUID, t => 3 + t.GetMethods().Length + t.GetInterfaces().Sum(i => i.GetMethods().Length));
@@ -21,9 +24,7 @@ namespace IManage.Store
         public static T Wrap<T>(object managed) where T : class
         {
             if (managed == null || Marshal.IsComObject(managed)) return (T)managed;
-            IntPtr unk = Marshal.GetIUnknownForObject(managed);
-            try { return (T)Marshal.GetTypedObjectForIUnknown(Fake(unk, 3), typeof(ComObject)); }
-            finally { Marshal.Release(unk); }
+            return (T)Marshal.GetTypedObjectForIUnknown(Fake(Marshal.GetIUnknownForObject(managed), 3), typeof(ComObject));
         }
 
         static IntPtr Fake(IntPtr real, int count)
@@ -33,8 +34,10 @@ namespace IManage.Store
                 IntPtr ccw = Marshal.ReadIntPtr(real, IntPtr.Size);
                 if (fakeOf.TryGetValue(real, out IntPtr known) && Marshal.ReadIntPtr(known, IntPtr.Size) == ccw) return known;
                 IntPtr vtable = Marshal.AllocHGlobal(IntPtr.Size * count), realVtable = Marshal.ReadIntPtr(real), fake = Marshal.AllocHGlobal(IntPtr.Size * 2);
-                for (int i = 1; i < count; i++) Marshal.WriteIntPtr(vtable, i * IntPtr.Size, Marshal.ReadIntPtr(realVtable, i * IntPtr.Size));
+                for (int i = 3; i < count; i++) Marshal.WriteIntPtr(vtable, i * IntPtr.Size, Marshal.ReadIntPtr(realVtable, i * IntPtr.Size));
                 Marshal.WriteIntPtr(vtable, queryInterfacePtr);
+                Marshal.WriteIntPtr(vtable, IntPtr.Size, refPtr);
+                Marshal.WriteIntPtr(vtable, 2 * IntPtr.Size, refPtr);
                 Marshal.WriteIntPtr(fake, vtable);
                 Marshal.WriteIntPtr(fake, IntPtr.Size, ccw);
                 realOf[fake] = real;

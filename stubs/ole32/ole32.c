@@ -10,3 +10,8 @@ int CoCreateInstance(const void *clsid, void *outer, unsigned int ctx, const voi
     if (!activator) { *ppv = 0; return (int)0x80040154; } /* REGDB_E_CLASSNOTREG */
     return activator(clsid, iid, ppv);
 }
+
+/* AddRef/Release of the IManage stand-in's tear-offs (IManage.Store.TearOff): a tear-off holds its object for the
+   process, so releasing it (also when Mono releases its RCWs at domain unload) touches no freed CCW */
+static unsigned int TearOffRef(void *self) { return 1; }
+void *GetTearOffRef(void) { return (void *)TearOffRef; }

@@ -12,11 +12,12 @@ namespace IMHandler.Tests.CoreWorksite
 {
     public class CoreWorksiteTests
     {
-        [Fact(Skip = "IManage stand-in hands 005's new ManDMS() session/databases out as plain objects; WorksiteConnection.Close's FinalReleaseComObject throws")]
+        [Fact]
         public void ImportsIntoWorkspaceFolderFindsItAndCloses()
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cw-" + Guid.NewGuid().ToString("N"))).FullName;
             Environment.SetEnvironmentVariable("IMANAGE_STORE", dir);
+            global::IManage.Activation.ComActivator.EnsureRegistered(); // 005's `new ManDMS()` is the process's first COM activation here
             WorksiteLibraryRegistration.RegisterAll();
             var connection = UnityInstance.Container.Resolve<IWorksiteConnection>();
             connection.Open("MELLETIA");
