@@ -81,10 +81,10 @@ namespace VelteTix.Core.Services
 
             this.m_SearchPattern = m_DefaultSearchPattern;
 
-            // With a static file name, the configured file itself becomes the search pattern.
+            // With a static file name, the configured file's name becomes the search pattern.
             if (this.m_Appender.StaticLogFileName)
             {
-                this.m_SearchPattern = this.m_Appender.File;
+                this.m_SearchPattern = Path.GetFileName(this.m_Appender.File);
             }
             else
             {

@@ -215,6 +215,7 @@ namespace IManage
     {
         IManDocument CreateDocument();
         IManWorkspace CreateWorkspace();
+        IManDocument GetDocument(int number, int version);
         IManUser GetUser(string userId);
         string Name { get; }
         IManCustomAttributes SearchCustomAttributes(string value, object attribute, object searchType = null, object scope = null, bool flag = true);

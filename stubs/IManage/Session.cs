@@ -211,6 +211,7 @@ namespace IManage.Store
         public IManSession Session => session;
         public IManDocument CreateDocument() => new Document(session, Name, null);
         public IManWorkspace CreateWorkspace() => new Folder(session, Name, new FolderRec { Kind = (int)imObjectType.imWorkspaceFolder, Owner = session.UserID });
+        public IManDocument GetDocument(int number, int version) => (IManDocument)session.Resolve(Name + "!document:" + number + "," + version);
         public IManUser GetUser(string userId) => Disk.Read(d => d.User(userId)) == null ? null : new User(userId);
 
         public IManCustomAttributes SearchCustomAttributes(string value, object attribute, object searchType = null, object scope = null, bool flag = true)

@@ -53,6 +53,16 @@ namespace IMHandler.Tests.Core
         }
     }
 
+    public class LogManagerTests
+    {
+        [Fact]
+        public void LogManagerListsTheStaticLogFile()
+        {
+            Logger.Default.Info("listed");
+            Assert.Contains(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VelteTix.Core.Verbose.log"), new LogManager().GetLoggingFiles());
+        }
+    }
+
     public class WorkflowTests
     {
         private class Workflow : IWorkflow

@@ -138,6 +138,29 @@ namespace IMHandler.Tests.Worksite
         }
 
         [Fact]
+        public void DocumentServiceGetsADocumentByDatabaseNumberAndVersion()
+        {
+            IManDocument stored = Stored(_store.NewDocument("text"));
+            IDocument doc = Resolve<IDocumentService>().GetDocument(Db, stored.Number, stored.Version);
+            Assert.Equal((stored.ObjectID, "Letter"), (doc.Id, doc.Description));
+        }
+
+        [Fact]
+        public void RefileWritesTheFoldersNumberDateAndBoolFieldsTypedAndNeedsAFolder()
+        {
+            var documents = Resolve<IDocumentService>();
+            string id = _store.NewDocument("text");
+            IManFolder typed = ((IManDocumentFolders)_store.Connection.GetObject<IManFolder>(_store.WorkspaceId).SubFolders).AddNewDocumentFolder("Typed", "");
+            typed.AdditionalProperties.Add("iMan___44", "7");
+            typed.AdditionalProperties.Add("iMan___48", "2021-6-1");
+            typed.AdditionalProperties.Add("iMan___52", "Y");
+            documents.Refile(id, typed.ObjectID, RefileType.Profile);
+            IDocument doc = documents.GetDocument(id);
+            Assert.Equal((7, new DateTime(2021, 6, 1), true), (doc.Custom20.Value, doc.Custom24.Value, doc.Custom28.Value));
+            Assert.Equal("folderId", Assert.Throws<ArgumentNullException>(() => documents.Refile(id, null, RefileType.Profile)).ParamName);
+        }
+
+        [Fact]
         public void FolderServiceAddsAndRemovesADocumentListsSubFoldersAndCopiesSecurity()
         {
             var folders = Resolve<IFolderService>();

@@ -23,11 +23,38 @@ namespace VelteTix.Worksite.Services
         }
 
         /// <summary>
-        /// Stub overload: it always returns null and never looks the document up.
+        /// Looks the document up in the database by number and version, wraps it as the ID
+        /// overload does, then releases the COM objects in finally.
         /// </summary>
         public IDocument GetDocument(string database, int number, int version)
         {
-            return null;
+            Check.ArgumentIsNotNull(database, "database");
+            IManDatabase db = null;
+            IManDocument doc = null;
+
+            try
+            {
+                _logger.DebugFormat("Getting document object where Database={0}, Number={1}, Version={2}", database, number, version);
+                db = _connection.GetDatabase(database);
+                doc = db.GetDocument(number, version);
+                return new VelteTix.Worksite.Domain.Document(doc);
+            }
+            catch (COMException comEx)
+            {
+                _logger.Error(comEx);
+                throw new WorksiteException("An error occurred while attempting to get document.", comEx);
+            }
+            finally
+            {
+                if (doc != null && Marshal.IsComObject(doc))
+                {
+                    Marshal.FinalReleaseComObject(doc);
+                }
+                if (db != null && Marshal.IsComObject(db))
+                {
+                    Marshal.FinalReleaseComObject(db);
+                }
+            }
         }
 
         /// <summary>
@@ -506,7 +533,7 @@ namespace VelteTix.Worksite.Services
         public void Refile(string documentId, string folderId, RefileType refileType, ProfileAttribute[] excludedAttributes = null)
         {
             Check.ArgumentIsNotNull(documentId, "documentId");
-            Check.ArgumentIsNotNull(documentId, "folderId");
+            Check.ArgumentIsNotNull(folderId, "folderId");
             IManDocument doc = null;
             IManFolder sourceFolder = null;
             IManAdditionalProperties folderProperties = null;
@@ -608,15 +635,15 @@ namespace VelteTix.Worksite.Services
                                     break;
                             }
 
-                            // Numeric ranges select the value type. IDs 41–43 are parsed as
+                            // Numeric ranges select the value type. IDs 41–44 are parsed as
                             // double. For these, a value that is not numeric throws
                             // FormatException, which is not wrapped as a WorksiteException.
-                            if (attributeCode >= 41 && attributeCode < 44)
+                            if (attributeCode >= 41 && attributeCode <= 44)
                             {
                                 _logger.DebugFormat("The {0} property is going to be set for the document with the value of {1}", attributeId, propertyValue);
                                 doc.SetAttributeByID(attributeId, double.Parse(propertyValue));
                             }
-                            else if (attributeCode >= 45 && attributeCode < 48)
+                            else if (attributeCode >= 45 && attributeCode <= 48)
                             {
                                 _logger.DebugFormat("The {0} property is going to be set for the document with the value of {1}", attributeId, propertyValue);
                                 // Two date forms are accepted. One is "yyyy-mm-dd", for example
@@ -645,10 +672,10 @@ namespace VelteTix.Worksite.Services
                                     doc.SetAttributeByID(attributeId, finalDateTime);
                                 }
                             }
-                            else if (attributeCode >= 49 && attributeCode < 52)
+                            else if (attributeCode >= 49 && attributeCode <= 52)
                             {
                                 _logger.DebugFormat("The {0} property is going to be set for the document with the value of {1}", attributeId, propertyValue);
-                                // For IDs 49–51, only the exact string "Y" becomes true. Every
+                                // For IDs 49–52, only the exact string "Y" becomes true. Every
                                 // other value becomes false.
                                 doc.SetAttributeByID(attributeId, propertyValue == "Y");
                             }
