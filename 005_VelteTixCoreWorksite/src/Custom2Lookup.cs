@@ -9,7 +9,7 @@ namespace VelteTix.Core.Worksite
 	{
 		public Custom2Lookup(IWorksiteConnection connection) : base(connection)
 		{
-			Attribute = ProfileAttribute.Custom2;
+			Attribute = ProfileAttribute.Custom1;
 		}
 
 		/// <summary>
@@ -17,7 +17,7 @@ namespace VelteTix.Core.Worksite
 		/// </summary>
 		public Custom2Lookup(IWorksiteConnection connection, IWorksiteAdminConnection adminConnection) : base(connection, adminConnection)
 		{
-			Attribute = ProfileAttribute.Custom2;
+			Attribute = ProfileAttribute.Custom1;
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace VelteTix.Core.Worksite
 	{
 		public Custom30Lookup(IWorksiteConnection connection) : base(connection)
 		{
-			Attribute = ProfileAttribute.Custom30;
+			Attribute = ProfileAttribute.Custom29;
 		}
 
 		/// <summary>
@@ -17,7 +17,7 @@ namespace VelteTix.Core.Worksite
 		/// </summary>
 		public Custom30Lookup(IWorksiteConnection connection, IWorksiteAdminConnection adminConnection) : base(connection, adminConnection)
 		{
-			Attribute = ProfileAttribute.Custom30;
+			Attribute = ProfileAttribute.Custom29;
 		}
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for the document server's administration object model (IMANADMIN) and the client namespaces named in usings.
 using System;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using IMANADMIN;
 
@@ -24,15 +25,18 @@ namespace IMANADMIN
         void InsertParentCustomField(imCustomParentLookups attribute, string id, string description);
     }
 
+    [ComImport, Guid("1c1f6a0e-2b51-4bf7-9d0a-7e6b3c2a1f06")]
     public class NRTDMSClass : NRTDMS
     {
-        static NRTDMSClass() { IManage.Activation.ComActivator.EnsureRegistered(); }
-        public NRTSessions Sessions => IManage.Store.TearOff.Wrap<NRTSessions>(new IManage.Store.AdminSessions());
+        public virtual extern NRTSessions Sessions { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
     }
 }
 
 namespace IManage.Store
 {
+    [Guid("1c1f6a0e-2b51-4bf7-9d0a-7e6b3c2a1f06")]
+    public class AdminDms : NRTDMS { public NRTSessions Sessions => TearOff.Wrap<NRTSessions>(new AdminSessions()); }
+
     public class AdminSessions : NRTSessions { public IMANADMIN.NRTSession Add(string server) => TearOff.Wrap<IMANADMIN.NRTSession>(new AdminSession(server)); }
 
     public class AdminSession : IMANADMIN.NRTSession

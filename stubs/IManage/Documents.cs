@@ -37,11 +37,11 @@ namespace IManage.Store
         public IManDocumentClass Class => rec.Attr(8) == null ? null : new DocumentClass(db, Util.Str(rec.Attr(8)), null);
         public IManDocumentClass SubClass => rec.Attr(9) == null ? null : new DocumentClass(db, Util.Str(rec.Attr(9)), (DocumentClass)Class);
         public IManDocumentType Type => rec.Attr(7) == null ? null : new DocumentType(Util.Str(rec.Attr(7)), rec.Ext);
-        public IManSecurity Security => new Security(() => rec.Sec, a => a(rec.Sec));
+        public IManSecurity Security => session.Out<IManSecurity>(new Security(session, () => rec.Sec, a => a(rec.Sec)));
         public IManRelatedDocuments RelatedDocuments => new Related(this);
 
-        public IManFolders Folders => new FolderList(session, Disk.Read(d => d.Db(db).Links.Where(l => l.Doc == rec.Key)
-            .Select(l => (IManFolder)new Folder(session, db, l.Folder)).ToList()));
+        public IManFolders Folders => session.Out<IManFolders>(new FolderList(session, Disk.Read(d => d.Db(db).Links.Where(l => l.Doc == rec.Key)
+            .Select(l => (IManFolder)new Folder(session, db, l.Folder)).ToList())));
 
         public IManDocument LatestVersion => Disk.Read(d => new Document(session, db, Disk.Clone(d.Db(db).Docs.Where(x => x.Number == rec.Number).OrderBy(x => x.Version).Last())));
         NRTDocument NRTDocument.LatestVersion => (NRTDocument)LatestVersion;
@@ -75,9 +75,9 @@ namespace IManage.Store
             s.Sec = rec.Sec.Copy(rec.Sec.Inherited);
         });
 
-        public IManProfileUpdateResult UpdateWithResults() => Outcome.Run(Update);
+        public IManProfileUpdateResult UpdateWithResults() => session.Out<IManProfileUpdateResult>(Outcome.Run(Update));
 
-        public void CheckOut(string path, imCheckOutOptions options, DateTime dueDate, object comments)
+        public void CheckOut(string path, imCheckOutOptions options, object dueDate, object comments)
         {
             Disk.Write(d =>
             {
@@ -203,7 +203,7 @@ namespace IManage.Store
         {
             string key = Key(document);
             InFolder(db => { if (!db.Links.Any(l => l.Folder == folder && l.Doc == key)) db.Links.Add(new Link { Folder = folder, Doc = key }); });
-            return Util.Unwrap<Document>(document);
+            return session.Out<IManContent>(session.Resolve(Util.Unwrap<Document>(document).ObjectID)); // a reference of its own, as the server's
         }
     }
 

@@ -34,7 +34,7 @@ namespace IManage.Store
         public IManDatabase Database => new Database(session, db);
         public bool IsRootLevelFolder => R.Parent == 0;
         public IManFolder Parent => R.Parent == 0 ? null : new Folder(session, db, R.Parent);
-        public IManSecurity Security => new Security(() => R.Sec, a => Mut(r => a(r.Sec)));
+        public IManSecurity Security => session.Out<IManSecurity>(new Security(session, () => R.Sec, a => Mut(r => a(r.Sec))));
         public IManAdditionalProperties AdditionalProperties => Com<IManAdditionalProperties>(new PropList(() => R.Props, a => Mut(r => a(r.Props))));
         public IManCustomProperties CustomProperties => new CustomProps(this);
         public IManFolderLocation Location => new FolderLocation(this);
@@ -203,17 +203,18 @@ namespace IManage.Store
 
     public class Security : IManSecurity
     {
+        readonly Session session;
         readonly Func<SecRec> get;
         readonly Action<Action<SecRec>> mut;
-        public Security(Func<SecRec> get, Action<Action<SecRec>> mut) { this.get = get; this.mut = mut; }
+        public Security(Session session, Func<SecRec> get, Action<Action<SecRec>> mut) { this.session = session; this.get = get; this.mut = mut; }
         public object DefaultVisibility
         {
             get => (imSecurityType)get().Visibility;
             set { int v = Convert.ToInt32(value); if (v != 0) mut(s => s.Visibility = v); }
         }
         public bool Inherited => get().Inherited;
-        public IManUserACLs UserACLs => new AclList(() => get().Users, a => mut(s => a(s.Users)), false);
-        public IManGroupACLs GroupACLs => new AclList(() => get().Groups, a => mut(s => a(s.Groups)), true);
+        public IManUserACLs UserACLs => session.Out<IManUserACLs>(new AclList(() => get().Users, a => mut(s => a(s.Users)), false));
+        public IManGroupACLs GroupACLs => session.Out<IManGroupACLs>(new AclList(() => get().Groups, a => mut(s => a(s.Groups)), true));
     }
 
     public class AclList : IManUserACLs, IManGroupACLs
@@ -286,7 +287,7 @@ namespace IManage.Store
         public IManFolder Parent => null;
         public IManWorkspace Workspace => null;
         public IManFolders Path => new FolderList(session, new List<IManFolder> { this });
-        public IManSecurity Security { get { var s = new SecRec { Visibility = (int)imSecurityType.imPrivate }; return new Security(() => s, a => a(s)); } }
+        public IManSecurity Security { get { var s = new SecRec { Visibility = (int)imSecurityType.imPrivate }; return new Security(session, () => s, a => a(s)); } }
         public bool Hidden { get => false; set { } }
         public object View { get => null; set { } }
         public string EmailPrefix => null;

@@ -113,7 +113,7 @@ namespace IManage
         void CheckIn(string path, imCheckinDisposition disposition, imCheckinOptions options, ref object result);
         IManCheckinResult CheckInExWithResults(string path, imCheckinDisposition disposition, imCheckinOptions options, imHistEvent historyEvent, string application, string comment, string location);
         IManCheckinResult CheckInWithResults(string path, imCheckinDisposition disposition, imCheckinOptions options);
-        void CheckOut(string path, imCheckOutOptions options, DateTime dueDate, object comments);
+        void CheckOut(string path, imCheckOutOptions options, object dueDate, object comments); // a date, which Mono carries through COM only in a VARIANT
         bool CheckedOut { get; }
         IManDocumentClass Class { get; }
         string Comment { get; }
@@ -240,8 +240,9 @@ namespace IManage
     [ComImport, Guid("c5af2739-ffaf-9834-d969-c0c423cf492c"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IManGroup { string Name { get; } }
 
+    // DefaultVisibility travels as the managed value itself (its CCW), so a caller's enum keeps its type through COM
     [ComImport, Guid("5dca7ad1-3409-834a-765c-905f7ff082da"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface IManSecurity { object DefaultVisibility { get; set; } IManGroupACLs GroupACLs { get; } bool Inherited { get; } IManUserACLs UserACLs { get; } }
+    public interface IManSecurity { object DefaultVisibility { [return: MarshalAs(UnmanagedType.IUnknown)] get; [param: MarshalAs(UnmanagedType.IUnknown)] set; } IManGroupACLs GroupACLs { get; } bool Inherited { get; } IManUserACLs UserACLs { get; } }
     [ComImport, Guid("46c649ca-808e-013b-359c-4109028025b6"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IManGroupACL { IManGroup Group { get; } imAccessRight Right { get; set; } }
     [ComImport, Guid("0005112d-d97a-01ab-b722-b8cc95639e7d"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]

@@ -9,7 +9,6 @@ using IManage.Store;
 
 namespace IManage
 {
-    [Guid("3e0f6a27-94c1-4d8b-b5a2-71c9e8d40f13")]
     public class ManDMSClass : ManDMS
     {
         static ManDMSClass() { Activation.ComActivator.EnsureRegistered(); }
@@ -20,10 +19,14 @@ namespace IManage
         public IManFolderSearchParameters CreateFolderSearchParameters() => new FolderSearchParams();
         public IManProfileSearchParameters CreateProfileSearchParameters() => new ProfileSearchParams();
         public IManWorkspaceSearchParameters CreateWorkspaceSearchParameters() => new FolderSearchParams();
-        public object GetObjectByID(string id) => Current.Resolve(id);
+        public object GetObjectByID(string id) => Current.Out<object>(Current.Resolve(id));
         public IManTabContents GetTabWithContentsBySID(string id) => new TabContents { Tab = (IManTab)Current.Resolve(id) };
         Session Current => sessions.Items.FirstOrDefault(s => s.Connected) ?? throw Util.Fail("No connected session");
     }
+
+    // what a COM client activates (005's `new ManDMS()`): as the server does, its session hands its objects out as COM objects
+    [Guid("3e0f6a27-94c1-4d8b-b5a2-71c9e8d40f13")]
+    public class ManDMSComClass : ManDMSClass { }
 
     [ComImport, Guid("3e0f6a27-94c1-4d8b-b5a2-71c9e8d40f13")]
     public class ManDMSCom { }
@@ -109,6 +112,7 @@ namespace IManage.Store
         public int MaxRowsNonSearch { get; set; }
         public IManDatabases Databases => TearOff.Wrap<IManDatabases>(new DatabaseList(Disk.Read(d => d.Dbs.Select(db => new Database(this, db.Name)).ToList()), this));
         public IManWorkArea WorkArea => new WorkArea(this);
+        public T Out<T>(object managed) where T : class => DMS is ManDMSComClass ? TearOff.Wrap<T>(managed) : (T)managed;
         public void InvalidateDatabaseMembers() { }
         public void TrustedLogin() => Login(Environment.UserName, null);
 

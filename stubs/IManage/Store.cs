@@ -192,7 +192,7 @@ namespace IManage.Store
         {
             if (o == null || !Marshal.IsComObject(o)) return o as T;
             IntPtr unk = Marshal.GetIUnknownForObject(o);
-            try { return Marshal.GetObjectForIUnknown(unk) as T ?? o as T; } finally { Marshal.Release(unk); }
+            try { return Marshal.GetObjectForIUnknown(TearOff.Real(unk)) as T ?? o as T; } finally { Marshal.Release(unk); }
         }
     }
 }

@@ -27,6 +27,12 @@ namespace IManage.Store
             return (T)Marshal.GetTypedObjectForIUnknown(Fake(Marshal.GetIUnknownForObject(managed), 3), typeof(ComObject));
         }
 
+        // the object's own CCW entry behind a tear-off (a tear-off handed back in as an argument arrives as an RCW of it)
+        public static IntPtr Real(IntPtr unk)
+        {
+            lock (realOf) return realOf.TryGetValue(unk, out IntPtr real) ? real : unk;
+        }
+
         static IntPtr Fake(IntPtr real, int count)
         {
             lock (realOf)
@@ -50,7 +56,8 @@ namespace IManage.Store
             IntPtr real;
             lock (realOf) real = realOf[self];
             int hr = Marshal.QueryInterface(real, ref iid, out ppv);
-            int count = iid == new Guid("00000000-0000-0000-C000-000000000046") ? 3 : slots.TryGetValue(iid, out int n) ? n : 0;
+            int count = iid == new Guid("00000000-0000-0000-C000-000000000046") ? 3 : iid == new Guid("00020400-0000-0000-C000-000000000046") ? 7
+                : slots.TryGetValue(iid, out int n) ? n : 0; // IUnknown, IDispatch (asked for when the object is carried in a VARIANT)
             if (hr == 0 && count > 0) ppv = Fake(ppv, count);
             return hr;
         }
