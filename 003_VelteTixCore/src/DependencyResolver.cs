@@ -25,8 +25,14 @@ namespace VelteTix.Core
                     if (_resolver == null)
                     {
                         _locker.EnterWriteLock();
-                        _resolver = new UnityDependencyResolver();
-                        _locker.ExitWriteLock();
+                        try
+                        {
+                            _resolver = new UnityDependencyResolver();
+                        }
+                        finally
+                        {
+                            _locker.ExitWriteLock();
+                        }
                     }
                     else
                     {
