@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -50,8 +51,8 @@ namespace IMHandler
             sHandler += "IMHandler\\IMHandler.exe";
             if (File.Exists(sHandler))
             {
-                // Arguments are rejoined with single spaces and no quoting. A value that contained
-                // spaces reaches the child as several arguments.
+                // Arguments are rejoined with single spaces, each quoted so that a value that
+                // contains spaces reaches the child as one argument.
                 string sArguments = "";
                 foreach (string sArg in asArgs)
                 {
@@ -59,7 +60,7 @@ namespace IMHandler
                     {
                         sArguments += " ";
                     }
-                    sArguments += sArg;
+                    sArguments += "\"" + Regex.Replace(Regex.Replace(sArg, @"(\\*)""", @"$1$1\"""), @"(\\+)$", @"$1$1") + "\"";
                 }
                 ProcessStartInfo oStartInfo = new ProcessStartInfo(sHandler, sArguments);
                 oStartInfo.WindowStyle = ProcessWindowStyle.Normal;
