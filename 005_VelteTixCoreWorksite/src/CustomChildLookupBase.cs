@@ -69,10 +69,10 @@ namespace VelteTix.Core.Worksite
 			var attributes = db.SearchCustomAttributes(parent, Attribute, IManage.imSearchAttributeType.imSearchExactMatch, IManage.imSearchEnabledDisabled.imSearchEnabledOrDisabled, true);
 			if (attributes.Count == 1)
 			{
-				// Child matches are not counted here, so a missing child id reaches ItemByIndex(1)
-				// without a check.
+				// Child matches are counted here, so a missing child id returns null
+				// rather than reaching ItemByIndex(1).
 				attributes = attributes.ItemByIndex(1).GetChildList(id, IManage.imSearchAttributeType.imSearchExactMatch, IManage.imSearchEnabledDisabled.imSearchEnabledOrDisabled, true);
-				return new CustomAttribute(attributes.ItemByIndex(1));
+				return 0 == attributes.Count ? null : new CustomAttribute(attributes.ItemByIndex(1));
 			}
 			return null;
 		}
