@@ -41,7 +41,7 @@ public class DocumentImporter : IDocumentImporter
       {
         // When no operator is given, the current session's user is recorded as the operator; this
         // mutates the caller's settings.
-        if (!settings.ProfileAttributes.ContainsKey(ProfileAttribute.Operator))
+        if (null != settings.ProfileAttributes && !settings.ProfileAttributes.ContainsKey(ProfileAttribute.Operator))
           settings.ProfileAttributes.Add(ProfileAttribute.Operator, _connection.Session.UserID);
 
         database = _connection.GetDatabase(settings.DatabaseName);
@@ -60,8 +60,7 @@ public class DocumentImporter : IDocumentImporter
           document = database.CreateDocument();
         }
 
-        // This null check comes after the ContainsKey call, so a null attribute dictionary has
-        // already thrown by this point.
+        // A null attribute dictionary means the document is created without profile attributes.
         if (null != settings.ProfileAttributes)
         {
           foreach (var item in settings.ProfileAttributes)
