@@ -297,8 +297,8 @@ namespace VelteTix.Core.Worksite
 
                 ipManDocument.CheckOut(tempFilePath, imCheckOutOptions.imCheckOutOptions_Generic, DateTime.Now, null);
 
-                // The document stays checked out after the check-in.
-                ipManDocument.CheckIn(filePath, imCheckinDisposition.imCheckinDisposition_CheckedInButKeep, imCheckinOptions.imCheckinOptions_Generic, ref uknown);
+                // The check-in replaces the original content and releases the checkout.
+                ipManDocument.CheckIn(filePath, imCheckinDisposition.imReplaceOriginal, imCheckinOptions.imDontKeepCheckedOut, ref uknown);
             }
             catch (COMException e)
             {
