@@ -50,6 +50,13 @@ namespace VelteTix.Core.Worksite.Exceptions
             ErrorDetail = info.GetString("ErrorDetail");
         }
 
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ErrorMessage", ErrorMessage);
+            info.AddValue("ErrorDetail", ErrorDetail);
+        }
+
         public string ErrorMessage { get; set; }
 
         public string ErrorDetail { get; set; }
