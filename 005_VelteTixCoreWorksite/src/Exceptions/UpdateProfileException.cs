@@ -49,11 +49,16 @@ namespace VelteTix.Core.Worksite.Exceptions
         protected UpdateProfileException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
-            // ErrorDetail is read from the serialized data, but nothing in this class writes it
-            // there.
+            // ErrorDetail is read from the serialized data, where GetObjectData writes it.
             if (info == null) return;
 
             this.ErrorDetail = info.GetString("ErrorDetail");
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ErrorDetail", this.ErrorDetail);
         }
 
         public string ErrorDetail { get; set; }
