@@ -120,8 +120,11 @@ public class WorksiteAdminConnection : IWorksiteAdminConnection, IDisposable
             // Release runs collection, then session, then DMS, the reverse of the order they were
             // obtained in.
             if (null != _adminDatabases) Marshal.FinalReleaseComObject(_adminDatabases);
+            _adminDatabases = null;
             if (null != _adminSession) Marshal.FinalReleaseComObject(_adminSession);
+            _adminSession = null;
             if (null != _adminDms) Marshal.FinalReleaseComObject(_adminDms);
+            _adminDms = null;
         }
 
         /// <summary>
