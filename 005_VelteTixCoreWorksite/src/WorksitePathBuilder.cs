@@ -177,12 +177,13 @@ namespace VelteTix.Core.Worksite
                 subfolders = workspace.SubFolders;
                 foreach (string folderName in folderElements)
                 {
-                    subFolder = FindMatchingFolderName(folderName, subfolders);
-                    if (null == subFolder)
+                    var matchingFolder = FindMatchingFolderName(folderName, subfolders);
+                    if (null == matchingFolder)
                     {
                         // we didn't find the specified folder so exit the foreach loop
                         break;
                     }
+                    subFolder = matchingFolder;
 
                     objectType = subFolder.ObjectType;
                     // A shortcut is resolved only when its target supports imFolder. Any other
