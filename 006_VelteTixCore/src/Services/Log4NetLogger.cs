@@ -39,9 +39,9 @@ namespace VelteTix.Core.Services
         private readonly Type _loggerTypeBoundary = typeof (Logger);
 
         /// <summary>
-        /// The constructor configures the repository, but the log4net logger is only bound by
-        /// Configure() when the repository was not configured yet. Otherwise _logger stays null
-        /// until Configure(loggerName) is called, as Logger.For does.
+        /// The constructor configures the repository only when it was not configured yet, and
+        /// binds the default log4net logger either way; Configure(loggerName) rebinds it by name,
+        /// as Logger.For does.
         /// </summary>
         public Log4NetLogger()
         {
@@ -87,8 +87,9 @@ namespace VelteTix.Core.Services
             // This will prevent any subsequent configuration when invoked from WCF services
             if (hierarchy.Configured)
             {
-                // Returning early also leaves _logger and the level flags unset, so WriteToLog
-                // would fail until a named Configure is called.
+                // Returning early still binds _logger and the level flags to the default logger.
+                _logger = LogManager.GetLogger(GetType());
+                AssertLocalLoggerAndLevels();
                 return;
             }
 
