@@ -145,10 +145,10 @@ namespace PritaNex
 
                 if (profileDataItems != null)
                 {
-                    // These come from the ungrouped items, so a repeated attribute id throws
-                    // ArgumentException here. The cast assumes both ProfileAttribute enums share
-                    // numeric values.
-                    settings.ProfileAttributes = profileDataItems.ToDictionary(a => (WorksiteProfileAttribute)a.AttributeId, a => a.Value);
+                    // As above, the first value given wins for each attribute id. The cast assumes
+                    // both ProfileAttribute enums share numeric values.
+                    settings.ProfileAttributes = profileDataItems.GroupBy(a => a.AttributeId)
+                        .ToDictionary(g => (WorksiteProfileAttribute)g.Key, g => g.First().Value);
                 }
 
                 var enhancedFileSaveCmd = _container.Resolve<IEnhancedFileSaveCmd>();
@@ -171,7 +171,8 @@ namespace PritaNex
 
                 if (profileDataItems != null)
                 {
-                    settings.ProfileAttributes = profileDataItems.ToDictionary(a => (WorksiteProfileAttribute)a.AttributeId, a => a.Value);
+                    settings.ProfileAttributes = profileDataItems.GroupBy(a => a.AttributeId)
+                        .ToDictionary(g => (WorksiteProfileAttribute)g.Key, g => g.First().Value);
                 }
 
                 var documentImporter = _container.Resolve<IDocumentImporterService>();
