@@ -16,13 +16,22 @@ namespace VelteTix.Worksite.Domain
 		}
 
 		public DocumentClass(IManDocumentClass docClass)
+			: this(docClass, null)
+		{
+		}
+
+		private DocumentClass(IManDocumentClass docClass, DocumentClass knownParent)
 		{
 			this.Id = docClass.ID;
 			this.Name = docClass.Name;
 			this.Description = docClass.Description;
 			this.SubClassRequired = docClass.SubClassRequired;
 
-			if (docClass.Parent != null)
+			if (knownParent != null)
+			{
+				this.Parent = knownParent;
+			}
+			else if (docClass.Parent != null)
 			{
 				// Each parent is copied with its own constructor, which walks further up and also
 				// loads that parent's sub-classes.
@@ -44,7 +53,7 @@ namespace VelteTix.Worksite.Domain
 
 					foreach (IManDocumentClass subclass in subClasses)
 					{
-						this.SubClasses.Add(new DocumentClass(subclass));
+						this.SubClasses.Add(new DocumentClass(subclass, this));
 					}
 				}
 			}
