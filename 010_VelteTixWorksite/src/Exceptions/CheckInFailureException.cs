@@ -8,7 +8,7 @@ using IManage;
 namespace VelteTix.Worksite.Exceptions
 {
     /// <summary>
-    /// Message is overridden, but GetObjectData is not, so ErrorMessage and ErrorDetail are not
+    /// Message and GetObjectData are overridden, so ErrorMessage and ErrorDetail are
     /// written by this class when the exception is serialized.
     /// </summary>
     [Serializable]
@@ -59,6 +59,14 @@ namespace VelteTix.Worksite.Exceptions
                 return;
             ErrorMessage = info.GetString("ErrorMessage");
             ErrorDetail = info.GetString("ErrorDetail");
+        }
+
+        [SecurityCritical]
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ErrorMessage", ErrorMessage);
+            info.AddValue("ErrorDetail", ErrorDetail);
         }
 
         public string ErrorMessage { get; set; }
