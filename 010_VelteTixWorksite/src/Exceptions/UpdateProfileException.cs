@@ -51,8 +51,8 @@ namespace VelteTix.Worksite.Exceptions
         }
 
         /// <summary>
-        /// GetObjectData is not overridden here, so ErrorDetail is not written by this class when
-        /// the exception is serialized.
+        /// GetObjectData is overridden here, so ErrorDetail is written by this class when the
+        /// exception is serialized.
         /// </summary>
         [SecurityCritical]
         protected UpdateProfileException(SerializationInfo info, StreamingContext context)
@@ -61,6 +61,13 @@ namespace VelteTix.Worksite.Exceptions
             if (info == null)
                 return;
             ErrorDetail = info.GetString("ErrorDetail");
+        }
+
+        [SecurityCritical]
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ErrorDetail", ErrorDetail);
         }
 
         public string ErrorDetail { get; set; }
