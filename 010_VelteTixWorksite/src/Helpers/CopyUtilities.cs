@@ -57,9 +57,15 @@ namespace VelteTix.Worksite.Helpers
                 case imObjectType.imObjectTypeSearchFolder:
                     foreach (IManAdditionalProperty add in p.AdditionalProperties)
                     {
-                        // Add is called without a ContainsByName check, unlike
-                        // CopyAdditionalProperties.
-                        folder.AdditionalProperties.Add(add.Name, add.Value);
+                        // A name already present is overwritten, as in CopyAdditionalProperties.
+                        if (folder.AdditionalProperties.ContainsByName(add.Name))
+                        {
+                            folder.AdditionalProperties.ItemByName(add.Name).Value = add.Value;
+                        }
+                        else
+                        {
+                            folder.AdditionalProperties.Add(add.Name, add.Value);
+                        }
                         processed = true;
                     }
                     if (processed)
