@@ -85,8 +85,12 @@ namespace VelteTix.Worksite.Services
             {
                 _logger.DebugFormat("Found parent. Searching by ID for child attribute {0}", id);
                 customAttributes = customAttributes.ItemByIndex(1).GetChildList(id, imSearchAttributeType.imSearchAttributeID);
-                // The first child is taken without checking the count, so an ID with no child
-                // under the parent reaches this line with an empty collection.
+                // The first child is taken. An ID with no child under the parent yields an
+                // empty collection, and null is returned.
+                if(customAttributes.Count == 0)
+                {
+                    return null;
+                }
                 var customAttribute = new CustomAttribute(customAttributes.ItemByIndex(1));
                 _logger.DebugFormat("CustomAttribute: {0}", customAttribute);
                 return customAttribute;
