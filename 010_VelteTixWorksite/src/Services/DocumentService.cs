@@ -566,10 +566,10 @@ namespace VelteTix.Worksite.Services
                             propertyValue);
 
                         // Folder property names are taken to be "iMan___" plus a numeric attribute
-                        // ID. A name that does not parse leaves attributeCode at 0.
+                        // ID. A property whose name does not parse is skipped.
                         var attribute = propertyName.Replace("iMan___", "").Trim();
                         int attributeCode;
-                        int.TryParse(attribute, out attributeCode);
+                        if (!int.TryParse(attribute, out attributeCode)) continue;
 
                         var attributeId = (imProfileAttributeID) attributeCode;
 
@@ -592,9 +592,9 @@ namespace VelteTix.Worksite.Services
                                 case imProfileAttributeID.imProfileClass:
                                     var docSubCategory = (string) doc.GetAttributeValueByID(imProfileAttributeID.imProfileClass);
                                     // docSubCategory is cast straight from the attribute value. A
-                                    // document with no class returns null here, and Equals then
-                                    // throws NullReferenceException.
-                                    if (!docSubCategory.Equals(propertyValue, StringComparison.InvariantCultureIgnoreCase))
+                                    // document with no class returns null here, which counts as
+                                    // a different value.
+                                    if (!string.Equals(docSubCategory, propertyValue, StringComparison.InvariantCultureIgnoreCase))
                                     {
                                         _logger.Debug("Clearing out document subclass property.");
                                         doc.SetAttributeByID(imProfileAttributeID.imProfileSubClass, null);
@@ -608,7 +608,7 @@ namespace VelteTix.Worksite.Services
                                 ////Category value/CUSTOM1
                                 case imProfileAttributeID.imProfileCustom1:
                                     var docCustom1 = (string) doc.GetAttributeValueByID(imProfileAttributeID.imProfileCustom1);
-                                    if (!docCustom1.Equals(propertyValue, StringComparison.InvariantCultureIgnoreCase))
+                                    if (!string.Equals(docCustom1, propertyValue, StringComparison.InvariantCultureIgnoreCase))
                                     {
                                         _logger.Debug("Clearing out document custom2 property.");
                                         doc.SetAttributeByID(imProfileAttributeID.imProfileCustom2, null);
@@ -622,7 +622,7 @@ namespace VelteTix.Worksite.Services
                                 ////Category value/CUSTOM29
                                 case imProfileAttributeID.imProfileCustom29:
                                     var docCustom29 = (string)doc.GetAttributeValueByID(imProfileAttributeID.imProfileCustom29);
-                                    if (!docCustom29.Equals(propertyValue, StringComparison.InvariantCultureIgnoreCase))
+                                    if (!string.Equals(docCustom29, propertyValue, StringComparison.InvariantCultureIgnoreCase))
                                     {
                                         _logger.Debug("Clearing out document custom30 property.");
                                         doc.SetAttributeByID(imProfileAttributeID.imProfileCustom30, null);
