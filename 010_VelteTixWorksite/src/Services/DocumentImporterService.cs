@@ -39,9 +39,9 @@ namespace VelteTix.Worksite.Services
 
             try
             {
-                // ProfileAttributes is dereferenced here before the null check below, so a null
-                // dictionary throws here.
-                if (!settings.ProfileAttributes.ContainsKey(ProfileAttribute.Operator))
+                // A null dictionary gets no Operator; the document is then created without
+                // profile attributes.
+                if (settings.ProfileAttributes != null && !settings.ProfileAttributes.ContainsKey(ProfileAttribute.Operator))
                 {
                     string operatorId = _connection.SessionObject.UserID;
                     _logger.DebugFormat(

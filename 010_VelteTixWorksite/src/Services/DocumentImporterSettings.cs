@@ -4,7 +4,7 @@ using VelteTix.Worksite.Domain;
 namespace VelteTix.Worksite.Services
 {
     /// <summary>
-    /// Input for the document import service. ProfileAttributes must be non-null and writable,
+    /// Input for the document import service. ProfileAttributes, when given, must be writable,
     /// because the importer adds an Operator entry to it.
     /// </summary>
     public class DocumentImporterSettings
