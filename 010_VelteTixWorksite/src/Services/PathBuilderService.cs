@@ -318,14 +318,15 @@ namespace VelteTix.Worksite.Services
                 
                 foreach (string folderName in workspaceFolderNames)
                 {
-                    workspaceFolder = FindMatchingFolderName(folderName, subFolders);
+                    var matchingFolder = FindMatchingFolderName(folderName, subFolders);
 
-                    if (workspaceFolder == null)
+                    if (matchingFolder == null)
                     {
-                        // Stops at the first unmatched level; folders matched above it still count
-                        // as a fallback.
+                        // Stops at the first unmatched level; the deepest folder matched above it
+                        // is kept.
                         break;
                     }
+                    workspaceFolder = matchingFolder;
 
                     folderType = workspaceFolder.ObjectType;
 
