@@ -61,10 +61,12 @@ namespace VelteTix.Core.Services
 			// default repository type.
 			var hierarchy = (Hierarchy) log4net.LogManager.GetRepository();
 
-			// Once the repository is configured, this returns without binding _logger. Callers
-			// then bind one by name, as Logger.For does right after construction.
+			// Once the repository is configured, this binds the default logger and returns.
+			// Callers may rebind one by name, as Logger.For does right after construction.
 			if (hierarchy.Configured)
 			{
+				_logger = log4net.LogManager.GetLogger(GetType());
+				AssertLocalLoggerAndLevels();
 				return;
 			}
 
