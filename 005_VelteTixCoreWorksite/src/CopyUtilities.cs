@@ -58,7 +58,15 @@ namespace VelteTix.Core.Worksite
                 case imObjectType.imSearchFolder:
                     foreach (IManAdditionalProperty ap in parentFolder.AdditionalProperties)
                     {
-                        folder.AdditionalProperties.Add(ap.Name, ap.Value);
+                        // A name already present is overwritten, as in CopyAdditionalProperties.
+                        if (folder.AdditionalProperties.ContainsByName(ap.Name))
+                        {
+                            folder.AdditionalProperties.ItemByName(ap.Name).Value = ap.Value;
+                        }
+                        else
+                        {
+                            folder.AdditionalProperties.Add(ap.Name, ap.Value);
+                        }
                         profileToSave = true;
                     }
                     if (profileToSave) folder.Update();
