@@ -6,14 +6,14 @@ using Unity;
 using VelteTix.Core;
 using VelteTix.Core.Worksite;
 using VelteTix.Core.Worksite.Domain;
+using VelteTix.Core.Worksite.Exceptions;
 using Xunit;
 
 namespace IMHandler.Tests.CoreWorksite
 {
     public class CoreWorksiteTests
     {
-        // Registered once: registering again disposes the connections, and a second Close of a closed admin connection
-        // would release its COM objects twice, which Mono's FinalReleaseComObject never returns from.
+        // Registered once: registering again disposes the connections.
         static CoreWorksiteTests()
         {
             global::IManage.Activation.ComActivator.EnsureRegistered(); // 005's `new ManDMS()` is the process's first COM activation here
@@ -97,6 +97,25 @@ namespace IMHandler.Tests.CoreWorksite
         }
 
         [Fact]
+        public void DocumentManagerReplacesTheContentAgainAndAgain()
+        {
+            var store = Store();
+            var documents = UnityInstance.Container.Resolve<IDocumentManager>();
+            foreach (string text in new[] { "first", "second" })
+            {
+                string file = Path.Combine(Environment.GetEnvironmentVariable("IMANAGE_STORE"), text + ".txt");
+                File.WriteAllText(file, text);
+                documents.ReplaceWithFile(store.DocId, file);
+            }
+            IManDocument doc = store.Connection.GetObject<IManDocument>(store.DocId);
+            Assert.False(doc.CheckedOut);
+            string copy = Path.Combine(Environment.GetEnvironmentVariable("IMANAGE_STORE"), "copy.txt");
+            doc.GetCopy(copy, imGetCopyOptions.imNativeFormat);
+            Assert.Equal("second", File.ReadAllText(copy));
+            store.Connection.Close();
+        }
+
+        [Fact]
         public void FolderManagerReplacesTheDocumentsRightsWithTheFolders()
         {
             var store = Store();
@@ -127,9 +146,11 @@ namespace IMHandler.Tests.CoreWorksite
             matters.DatabaseName = "CW";
             Assert.Equal("Acme v Jones", matters.Create("ACME", "0001", "Acme v Jones").Description);
             Assert.Equal("0001", matters.GetById("0001", "ACME").Id);
+            Assert.Null(matters.GetById("0009", "ACME"));
             Assert.True(matters.Exists("0001", "ACME"));
             Assert.False(matters.Exists("0001", "BETA"));
             admin.Close();
+            Assert.Throws<InvalidSessionException>(() => admin.AdminSession);
             store.Connection.Close();
         }
     }

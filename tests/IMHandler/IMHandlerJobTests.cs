@@ -215,6 +215,8 @@ namespace IMHandler.Tests.Jobs
             foreach (string f in Directory.GetFiles(Bin)) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
             Tool("ln", "-s " + Bin + " " + Path.Combine(dir, "IMHandler"));
             Assert.Equal(id, ExeIn(dir, "-list:yes", "-matter:" + matter).Log);
+            Run stored = ExeIn(dir, "-store:yes", "-path:" + Win(NewFile("Order.pdf", "order")), "-matter:" + matter, "-class:MEMO", "-docname:Court order");
+            Assert.Equal("Court order", InStore(matter, "Documents\\Legal").Single(d => d.Id == LastLine(stored.Log)).Description);
         }
     }
 }

@@ -79,7 +79,10 @@ namespace IMHandler.Tests.PritaNex
         [Fact]
         public void ImportUnattendedFilesIntoTheMattersFolder()
         {
-            string id = Import("advice", "Documents\\Legal");
+            ProfileDataItems profile = Profile("advice");
+            profile.Add(ProfileAttribute.Description, "repeated");
+            string id = _adapter.ImportDocument(new ImportDocumentInput
+                { DatabaseName = Db, FilePath = NewFile("advice"), ProfileAttributes = profile, DestinationFolderPath = "Documents\\Legal" });
             Assert.Equal("\\Documents\\Legal", Assert.Single(Resolve<IDocumentService>().GetparentFolders(id)).FolderPath);
             var doc = Resolve<IDocumentService>().GetDocument(id);
             Assert.Equal(new[] { _client, Matter, "advice" }, new[] { doc.Custom1, doc.Custom2, doc.Description });

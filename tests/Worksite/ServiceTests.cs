@@ -154,9 +154,11 @@ namespace IMHandler.Tests.Worksite
             typed.AdditionalProperties.Add("iMan___44", "7");
             typed.AdditionalProperties.Add("iMan___48", "2021-6-1");
             typed.AdditionalProperties.Add("iMan___52", "Y");
+            typed.AdditionalProperties.Add("iMan___53", "ADVICE");
             documents.Refile(id, typed.ObjectID, RefileType.Profile);
             IDocument doc = documents.GetDocument(id);
             Assert.Equal((7, new DateTime(2021, 6, 1), true), (doc.Custom20.Value, doc.Custom24.Value, doc.Custom28.Value));
+            Assert.Equal("ADVICE", doc.Custom29);
             Assert.Equal("folderId", Assert.Throws<ArgumentNullException>(() => documents.Refile(id, null, RefileType.Profile)).ParamName);
         }
 
@@ -224,6 +226,9 @@ namespace IMHandler.Tests.Worksite
             var classes = Resolve<IDocumentClassSearchService>();
             Assert.Equal("LETTER", classes.GetById(Db, "LETTER").Id);
             Assert.Equal("LETTER", Assert.Single(classes.Search(Db, "LET", FilterAttributeType.Both)).Id);
+            Resolve<IDocumentService>().SetAttributeValue(_store.NewDocument("reply"), ProfileAttribute.SubClass, "REPLY");
+            IDocumentClass reply = Assert.Single(classes.GetById(Db, "LETTER").SubClasses);
+            Assert.Equal(("REPLY", "LETTER"), (reply.Id, reply.Parent.Id));
             var types = Resolve<IDocumentTypeSearchService>();
             Assert.Equal("txt", types.GetById(Db, "TXT").ApplicationExtension);
             Assert.Empty(types.Search(Db, "DOCX", FilterAttributeType.Id));
@@ -242,6 +247,7 @@ namespace IMHandler.Tests.Worksite
             Assert.True(matters.Exists("0001", "ACME"));
             Assert.False(matters.Exists("0001", "BETA"));
             Assert.Equal("Acme v Jones", matters.GetById("0001", "ACME").Description);
+            Assert.Null(matters.GetById("0009", "ACME"));
             Assert.Equal("0001", Assert.Single(matters.FilterBy("ACME", "Jones", FilterAttributeType.FullName, FilterScope.EnabledOnly)).Id);
         }
 
@@ -251,6 +257,8 @@ namespace IMHandler.Tests.Worksite
             var paths = Resolve<IPathBuilderService>();
             Assert.Equal(@"\!workarea:recent\" + string.Join(@"\", _store.WorkspaceId, _store.CorrespondenceId, _store.LettersId),
                 paths.Build("ACME", "0001", @"Correspondence\Letters"));
+            Assert.Equal(@"\!workarea:recent\" + string.Join(@"\", _store.WorkspaceId, _store.CorrespondenceId, _store.LettersId),
+                paths.Build("ACME", "0001", @"Correspondence\Letters\NoSuchFolder"));
             Assert.Equal(@"\!workarea:recent\" + _store.WorkspaceId, paths.Build("ACME", "0001", "NoSuchFolder"));
             Assert.Equal(@"\!workarea:worklist", paths.Build(WorkAreaPath.Worklist));
         }
