@@ -26,14 +26,14 @@ namespace VelteTix.Core.Worksite
         {
             Check.ArgumentIsNotNull(workspaceId, "workspaceId");
 
-            IManage.IManWorkspace worksite = null;
+            IManage.IManWorkspace workspace = null;
             IManage.IManFolder resultFolder = null;
             IManage.IManFolders folderList = null;
 
             try
             {
-                worksite = _connection.GetObject<IManage.IManWorkspace>(workspaceId);
-                folderList = worksite.DocumentFolders;
+                workspace = _connection.GetObject<IManage.IManWorkspace>(workspaceId);
+                folderList = workspace.DocumentFolders;
 
                 foreach (string folderName in folders)
                 {
@@ -60,7 +60,7 @@ namespace VelteTix.Core.Worksite
                 // are left to the runtime.
                 if (null != folderList && Marshal.IsComObject(folderList)) Marshal.FinalReleaseComObject(folderList);
                 if (null != resultFolder && Marshal.IsComObject(resultFolder)) Marshal.FinalReleaseComObject(resultFolder);
-                if (null != worksite && Marshal.IsComObject(worksite)) Marshal.FinalReleaseComObject(worksite);
+                if (null != workspace && Marshal.IsComObject(workspace)) Marshal.FinalReleaseComObject(workspace);
             }
 
             return null;

@@ -35,20 +35,20 @@ namespace VelteTix.Core.Worksite
         /// </summary>
         public IDocumentType GetById( string database, string id )
         {
-            IManage.IManDatabase phDb = null;
-            IManage.IManDocumentTypes class_list = null;
+            IManage.IManDatabase ipManDatabase = null;
+            IManage.IManDocumentTypes documentTypes = null;
 
             try
             {
-                phDb = _connection.GetDatabase( database );
+                ipManDatabase = _connection.GetDatabase( database );
 
                 // The id is searched with the ID attribute type, and only the first match is used.
-                class_list = phDb.SearchDocumentTypes( id, IManage.imSearchAttributeType.imSearchID, true );
+                documentTypes = ipManDatabase.SearchDocumentTypes( id, IManage.imSearchAttributeType.imSearchID, true );
 
-                if ( null != class_list && class_list.Count > 0 )
+                if ( null != documentTypes && documentTypes.Count > 0 )
                 {
                     // COM collections here are one-based, so Item(1) is the first element.
-                    return new DocumentType( class_list.Item( 1 ) );
+                    return new DocumentType( documentTypes.Item( 1 ) );
                 }
             }
             catch ( Exception e )
@@ -59,11 +59,11 @@ namespace VelteTix.Core.Worksite
             {
                 // Final release drops all runtime-callable-wrapper references so the server
                 // objects are freed promptly rather than at garbage collection.
-                if ( class_list != null && Marshal.IsComObject( class_list ) )
-                    Marshal.FinalReleaseComObject( class_list );
+                if ( documentTypes != null && Marshal.IsComObject( documentTypes ) )
+                    Marshal.FinalReleaseComObject( documentTypes );
 
-                if ( phDb != null && Marshal.IsComObject( phDb ) )
-                    Marshal.FinalReleaseComObject( phDb );
+                if ( ipManDatabase != null && Marshal.IsComObject( ipManDatabase ) )
+                    Marshal.FinalReleaseComObject( ipManDatabase );
             }
 
             return null;
@@ -74,21 +74,21 @@ namespace VelteTix.Core.Worksite
         /// </summary>
         public List<IDocumentType> Search( string database, string searchTerm, FilterAttributeType searchType )
         {
-            IManage.IManDatabase phDb = null;
-            IManage.IManDocumentTypes doc_type_list = null;
+            IManage.IManDatabase ipManDatabase = null;
+            IManage.IManDocumentTypes documentTypes = null;
             List<IDocumentType> types = new List<IDocumentType>();
 
             try
             {
-                phDb = _connection.GetDatabase( database );
+                ipManDatabase = _connection.GetDatabase( database );
 
                 // Relies on FilterAttributeType values lining up numerically with
                 // imSearchAttributeType; reordering either enum changes the search mode.
-                doc_type_list = phDb.SearchDocumentTypes( searchTerm, (IManage.imSearchAttributeType)searchType, true );
+                documentTypes = ipManDatabase.SearchDocumentTypes( searchTerm, (IManage.imSearchAttributeType)searchType, true );
 
-                if ( null != doc_type_list )
+                if ( null != documentTypes )
                 {
-                    foreach ( IManage.IManDocumentType type in doc_type_list )
+                    foreach ( IManage.IManDocumentType type in documentTypes )
                     {
                         types.Add( new DocumentType( type ) );
                     }
@@ -100,11 +100,11 @@ namespace VelteTix.Core.Worksite
             }
             finally
             {
-                if ( doc_type_list != null && Marshal.IsComObject( doc_type_list ) )
-                    Marshal.FinalReleaseComObject( doc_type_list );
+                if ( documentTypes != null && Marshal.IsComObject( documentTypes ) )
+                    Marshal.FinalReleaseComObject( documentTypes );
 
-                if ( phDb != null && Marshal.IsComObject( phDb ) )
-                    Marshal.FinalReleaseComObject( phDb );
+                if ( ipManDatabase != null && Marshal.IsComObject( ipManDatabase ) )
+                    Marshal.FinalReleaseComObject( ipManDatabase );
             }
 
             return types;

@@ -34,7 +34,7 @@ namespace VelteTix.Core.Worksite
             IManage.IManDocument document = null;
             IManage.IManDocumentFolder folder = null;
             IManage.IManFolders docAssignedFolders = null;
-            IManage.IManDocuments assignToFolder = null;
+            IManage.IManDocuments folderContents = null;
             IManage.IManContent contentRef = null;
 
             // Only COM failures are wrapped in WorksiteException; other exceptions pass through
@@ -44,10 +44,10 @@ namespace VelteTix.Core.Worksite
                 document = this._connection.GetObject<IManage.IManDocument>(documentId);
                 folder = this._connection.GetObject<IManage.IManDocumentFolder>(folderId);
 
-                assignToFolder = (IManage.IManDocuments)folder.Contents;
+                folderContents = (IManage.IManDocuments)folder.Contents;
                 // The new reference must exist before other folders are cleared, so a move never
                 // leaves the document in no folder at all.
-                contentRef = assignToFolder.AddDocumentReference(document);
+                contentRef = folderContents.AddDocumentReference(document);
 
                 if (moveDocument)
                 {
@@ -100,9 +100,9 @@ namespace VelteTix.Core.Worksite
                 {
                     Marshal.FinalReleaseComObject(contentRef);
                 }
-                if (null != assignToFolder)
+                if (null != folderContents)
                 {
-                    Marshal.FinalReleaseComObject(assignToFolder);
+                    Marshal.FinalReleaseComObject(folderContents);
                 }
                 if (null != docAssignedFolders)
                 {

@@ -36,7 +36,7 @@ namespace VelteTix.Core.Worksite
             _dms = dms;
         }
 
-        //get connect from imaDMS
+        //get connect from ManDMS
         public void Open(string serverName)
         {
             if (string.IsNullOrEmpty(serverName)) throw new ArgumentNullException("serverName");

@@ -92,8 +92,8 @@ namespace VelteTix.Core.Worksite
             AssertMemberFieldInitialisation();
             var dblist = new Manage.ManStrings();
             // Builds a ManStrings that holds each database name only once.
-            foreach (var databaseToRemove in databases.Where(database => !dblist.Contains(database)))
-                dblist.Add(databaseToRemove);
+            foreach (var databaseName in databases.Where(database => !dblist.Contains(database)))
+                dblist.Add(databaseName);
 
             var dms = this._session.DMS;
             var profile = dms.CreateProfileSearchParameters();
@@ -170,7 +170,7 @@ namespace VelteTix.Core.Worksite
             Manage.IManFolder subFolder = null;
             Manage.IManFolders subfolders = null;
             Manage.IManObjectType objectType = null;
-            Manage.IManFolderShortcut naughtyShortcut = null;
+            Manage.IManFolderShortcut folderShortcut = null;
 
             try
             {
@@ -190,13 +190,13 @@ namespace VelteTix.Core.Worksite
                     // shortcut is kept unresolved and cannot become the result.
                     if (objectType.ObjectType == Manage.imObjectType.imFolderShortcut)
                     {
-                        naughtyShortcut = ((Manage.IManFolderShortcut)subFolder);
-                        objectType = naughtyShortcut.TargetType;
+                        folderShortcut = ((Manage.IManFolderShortcut)subFolder);
+                        objectType = folderShortcut.TargetType;
 
                         // if the shortcut's target was not some sub folder type of imFolder, then it may
                         // be inaccessible, so don't bother resolving it
                         if (objectType.SupportsType(Manage.imObjectType.imFolder))
-                            subFolder = naughtyShortcut.Resolve();                        
+                            subFolder = folderShortcut.Resolve();                        
                             
                     }
 
@@ -234,8 +234,8 @@ namespace VelteTix.Core.Worksite
             {
                 // Only the COM references from the last iteration are released here. The returned
                 // folder is never released.
-                if (null != naughtyShortcut && System.Runtime.InteropServices.Marshal.IsComObject(naughtyShortcut))
-                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(naughtyShortcut);
+                if (null != folderShortcut && System.Runtime.InteropServices.Marshal.IsComObject(folderShortcut))
+                    System.Runtime.InteropServices.Marshal.FinalReleaseComObject(folderShortcut);
 
                 if (null != objectType && System.Runtime.InteropServices.Marshal.IsComObject(objectType))
                     System.Runtime.InteropServices.Marshal.FinalReleaseComObject(objectType);

@@ -32,9 +32,9 @@ namespace VelteTix.Core.Worksite
 
             // UpdateAllWithResults needs a file path for its output. A temp file is used and then
             // deleted.
-            var saveSettings = Path.GetTempFileName();
-            IManProfileUpdateResult result = worksiteWorkspace.UpdateAllWithResults(saveSettings);
-            File.Delete(saveSettings);
+            var tempFilePath = Path.GetTempFileName();
+            IManProfileUpdateResult result = worksiteWorkspace.UpdateAllWithResults(tempFilePath);
+            File.Delete(tempFilePath);
 
             if (!result.Succeeded)
                 throw new WorksiteException("Couldn't create workspace");

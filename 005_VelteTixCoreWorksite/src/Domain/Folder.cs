@@ -4,7 +4,7 @@ using System.Text;
 namespace VelteTix.Core.Worksite.Domain
 {
 /// <summary>
-/// This class provides an object representation of a Worksite folder and is used to map properties from the underlying {{IMANFolder}}
+/// This class provides an object representation of a Worksite folder and is used to map properties from the underlying {{IManFolder}}
 /// object to which it is associated
 /// </summary>
 public class Folder : IFolder
@@ -74,7 +74,7 @@ public class Folder : IFolder
             if (null != folder.Workspace)
                 WorkspaceId = folder.Workspace.FolderID;
 
-            // Build the folder path from the collection of folders in the {{IManFOlder.Path}} collection
+            // Build the folder path from the collection of folders in the {{IManFolder.Path}} collection
             StringBuilder sb = new StringBuilder();
             // Each folder in Path adds a backslash and its name, so a folder Reports under Matters
             // gives "\Matters\Reports"; an empty Path gives an empty string, not null.
