@@ -186,10 +186,9 @@ namespace VelteTix.Core.Worksite
                 // for the selected document.
                 ipCmd.Update();
                 var iStatus = ipCmd.Status;
-                var iCheckedOut = ipCmd.Status;
 
                 // Check whether the document can be checked out
-                if (iStatus == 0)
+                if (iStatus == (int)imCommandStatus.imCommandEnabled)
                 {
                     try
                     {
@@ -278,7 +277,7 @@ namespace VelteTix.Core.Worksite
             string tempFilePath;
 
             IManDocument ipManDocument = null;
-            object uknown = null;
+            object checkInResult = null;
 
             try
             {
@@ -298,7 +297,7 @@ namespace VelteTix.Core.Worksite
                 ipManDocument.CheckOut(tempFilePath, imCheckOutOptions.imCheckOutOptions_Generic, DateTime.Now, null);
 
                 // The check-in replaces the original content and releases the checkout.
-                ipManDocument.CheckIn(filePath, imCheckinDisposition.imReplaceOriginal, imCheckinOptions.imDontKeepCheckedOut, ref uknown);
+                ipManDocument.CheckIn(filePath, imCheckinDisposition.imReplaceOriginal, imCheckinOptions.imDontKeepCheckedOut, ref checkInResult);
             }
             catch (COMException e)
             {

@@ -46,7 +46,7 @@ namespace VelteTix.Core.Worksite.Commands
 
                 // A non-zero status after Update means the command cannot run now, so it is
                 // skipped and null is returned.
-                if (commandOpen.Status != 0) return null;
+                if (commandOpen.Status != (int)imCommandStatus.imCommandEnabled) return null;
 
                 try
                 {
