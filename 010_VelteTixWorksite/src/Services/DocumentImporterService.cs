@@ -52,14 +52,14 @@ namespace VelteTix.Worksite.Services
 
                 database = _connection.GetDatabase(settings.DatabaseName);
 
-                string workSpaceId = settings.TargetFolderId;
+                string targetFolderId = settings.TargetFolderId;
 
-                if (!string.IsNullOrEmpty(workSpaceId))
+                if (!string.IsNullOrEmpty(targetFolderId))
                 {
                     _logger.Debug("TargetFolderId value was supplied. Checking it exists in database.");
                     // A target ID that resolves to something other than a folder is treated as not
                     // found. The document then goes to the database root instead of failing.
-                    folder = ((IManDMS)(_connection.DmsObject)).GetObjectByID(workSpaceId) as IManFolder;
+                    folder = ((IManDMS)(_connection.DmsObject)).GetObjectByID(targetFolderId) as IManFolder;
 
                     if (null == folder)
                     {

@@ -537,9 +537,9 @@ namespace VelteTix.Worksite.Services
             IManDocument doc = null;
             IManFolder sourceFolder = null;
             IManAdditionalProperties folderProperties = null;
-            IManAdditionalProperty folderSubClass = null;
+            IManAdditionalProperty folderClass = null;
             IManAdditionalProperty folderCustom1 = null;
-            IManAdditionalProperty folderCustom2 = null;
+            IManAdditionalProperty folderCustom29 = null;
             IManSecurity folderSecurity = null, docSecurity = null;
             IManGroupACLs folderGroupAcLs = null, docGroupAcLs = null;
             IManUserACLs folderUserAcLs = null, docUserAcLs = null;
@@ -590,20 +590,20 @@ namespace VelteTix.Worksite.Services
                             {
                                 ////Undercategory value/Subclass
                                 case imProfileAttributeID.imProfileClass:
-                                    var docSubCategory = (string) doc.GetAttributeValueByID(imProfileAttributeID.imProfileClass);
-                                    // docSubCategory is cast straight from the attribute value. A
+                                    var docClass = (string) doc.GetAttributeValueByID(imProfileAttributeID.imProfileClass);
+                                    // docClass is cast straight from the attribute value. A
                                     // document with no class returns null here, which counts as
                                     // a different value.
-                                    if (!string.Equals(docSubCategory, propertyValue, StringComparison.InvariantCultureIgnoreCase))
+                                    if (!string.Equals(docClass, propertyValue, StringComparison.InvariantCultureIgnoreCase))
                                     {
                                         _logger.Debug("Clearing out document subclass property.");
                                         doc.SetAttributeByID(imProfileAttributeID.imProfileSubClass, null);
                                     }
                                     break;
                                 case imProfileAttributeID.imProfileSubClass:
-                                    folderSubClass = folderProperties.ItemByName("iMan___8"); //iMan___8 = class Id
-                                    _logger.DebugFormat("The class property is going to be set for the document with the value of {0}", folderSubClass.Value);
-                                    doc.SetAttributeByID(imProfileAttributeID.imProfileClass, folderSubClass.Value);
+                                    folderClass = folderProperties.ItemByName("iMan___8"); //iMan___8 = class Id
+                                    _logger.DebugFormat("The class property is going to be set for the document with the value of {0}", folderClass.Value);
+                                    doc.SetAttributeByID(imProfileAttributeID.imProfileClass, folderClass.Value);
                                     break;
                                 ////Category value/CUSTOM1
                                 case imProfileAttributeID.imProfileCustom1:
@@ -629,9 +629,9 @@ namespace VelteTix.Worksite.Services
                                     }
                                     break;
                                 case imProfileAttributeID.imProfileCustom30:
-                                    folderCustom2 = folderProperties.ItemByName("iMan___53"); //iMan___53 = CUSTOM29 Id
-                                    _logger.DebugFormat("The custom29 property is going to be set for the document with the value of {0}", folderCustom2.Value);
-                                    doc.SetAttributeByID(imProfileAttributeID.imProfileCustom29, folderCustom2.Value);
+                                    folderCustom29 = folderProperties.ItemByName("iMan___53"); //iMan___53 = CUSTOM29 Id
+                                    _logger.DebugFormat("The custom29 property is going to be set for the document with the value of {0}", folderCustom29.Value);
+                                    doc.SetAttributeByID(imProfileAttributeID.imProfileCustom29, folderCustom29.Value);
                                     break;
                             }
 
@@ -791,17 +791,17 @@ namespace VelteTix.Worksite.Services
                 {
                     Marshal.ReleaseComObject(folderProperties);
                 }
-                if (folderSubClass != null)
+                if (folderClass != null)
                 {
-                    Marshal.ReleaseComObject(folderSubClass);
+                    Marshal.ReleaseComObject(folderClass);
                 }
                 if (folderCustom1 != null)
                 {
                     Marshal.ReleaseComObject(folderCustom1);
                 }
-                if (folderCustom2 != null)
+                if (folderCustom29 != null)
                 {
-                    Marshal.ReleaseComObject(folderCustom2);
+                    Marshal.ReleaseComObject(folderCustom29);
                 }
             }
         }

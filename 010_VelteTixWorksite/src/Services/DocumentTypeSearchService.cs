@@ -25,7 +25,7 @@ namespace VelteTix.Worksite.Services
         public IDocumentType GetById(string database, string id)
         {
             IManDatabase library = null;
-            IManDocumentTypes fileClasses = null;
+            IManDocumentTypes documentTypes = null;
 
             try
             {
@@ -35,15 +35,15 @@ namespace VelteTix.Worksite.Services
                 _logger.DebugFormat("Searching application types by ID for attribute {0}", id);
                 // The final true argument is passed to SearchDocumentTypes for both lookups in
                 // this class.
-                fileClasses = library.SearchDocumentTypes(id, imSearchAttributeType.imSearchID, true);
+                documentTypes = library.SearchDocumentTypes(id, imSearchAttributeType.imSearchID, true);
 
-                var hasValue = fileClasses != null && fileClasses.Count > 0;
+                var hasValue = documentTypes != null && documentTypes.Count > 0;
 
                 if (hasValue)
                 {
                     // COM collections are 1-based, so Item(1) is the first match. Only the first
                     // match is returned.
-                    var result = new DocumentType(fileClasses.Item(1));
+                    var result = new DocumentType(documentTypes.Item(1));
                     _logger.DebugFormat("DocumentType: {0}", result.ToString());
 
                     return result;
@@ -57,9 +57,9 @@ namespace VelteTix.Worksite.Services
             }
             finally
             {
-                if (fileClasses != null && Marshal.IsComObject(fileClasses))
+                if (documentTypes != null && Marshal.IsComObject(documentTypes))
                 {
-                    Marshal.FinalReleaseComObject(fileClasses);
+                    Marshal.FinalReleaseComObject(documentTypes);
                 }
                 if (library != null && Marshal.IsComObject(library))
                 {
@@ -74,7 +74,7 @@ namespace VelteTix.Worksite.Services
         public List<IDocumentType> Search(string database, string searchTerm, FilterAttributeType searchType)
         {
             IManDatabase library = null;
-            IManDocumentTypes fileClasses = null;
+            IManDocumentTypes documentTypes = null;
 
             var result = new List<IDocumentType>();
 
@@ -86,13 +86,13 @@ namespace VelteTix.Worksite.Services
                 _logger.DebugFormat("Searching application types for {0} [SearchType: {1}]", searchTerm, searchType);
                 // FilterAttributeType is passed straight to SearchDocumentTypes, so its values
                 // must line up with the library's search attribute type.
-                fileClasses = library.SearchDocumentTypes(searchTerm, searchType, true);
+                documentTypes = library.SearchDocumentTypes(searchTerm, searchType, true);
 
-                if (fileClasses != null)
+                if (documentTypes != null)
                 {
-                    foreach (IManDocumentType fileClass in fileClasses)
+                    foreach (IManDocumentType documentType in documentTypes)
                     {
-                        result.Add(new DocumentType(fileClass));
+                        result.Add(new DocumentType(documentType));
                     }
                 }
             }
@@ -102,9 +102,9 @@ namespace VelteTix.Worksite.Services
             }
             finally
             {
-                if (fileClasses != null && Marshal.IsComObject(fileClasses))
+                if (documentTypes != null && Marshal.IsComObject(documentTypes))
                 {
-                    Marshal.FinalReleaseComObject(fileClasses);
+                    Marshal.FinalReleaseComObject(documentTypes);
                 }
                 if (library != null && Marshal.IsComObject(library))
                 {

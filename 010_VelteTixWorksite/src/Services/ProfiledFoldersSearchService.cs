@@ -58,7 +58,7 @@ namespace VelteTix.Worksite.Services
             IManFolderSearchParameters manFolderSearchParameters = null;
             IManFolders results = null;
             ManAndQuery manAndQuery = null;
-            IManFieldQuery queryForContacts = null;
+            IManFieldQuery fieldQuery = null;
 
             try
             {
@@ -77,10 +77,10 @@ namespace VelteTix.Worksite.Services
                         {
                             // Each matching key adds one field query to the AND query, and every
                             // string in the array is added as a value of that field. Only the last
-                            // query added stays in queryForContacts for release.
-                            queryForContacts = manAndQuery.AddFieldQuery(kv.Key.ToProfileAttributeId());
+                            // query added stays in fieldQuery for release.
+                            fieldQuery = manAndQuery.AddFieldQuery(kv.Key.ToProfileAttributeId());
                             foreach (var val in kv.Value)
-                                queryForContacts.Values.Add(val);
+                                fieldQuery.Values.Add(val);
                         }
                     }
                 }
@@ -129,8 +129,8 @@ namespace VelteTix.Worksite.Services
                 if ((manAndQuery != null) && Marshal.IsComObject(manAndQuery))
                     Marshal.FinalReleaseComObject(manAndQuery);
 
-                if ((queryForContacts != null) && Marshal.IsComObject(queryForContacts))
-                    Marshal.FinalReleaseComObject(queryForContacts);
+                if ((fieldQuery != null) && Marshal.IsComObject(fieldQuery))
+                    Marshal.FinalReleaseComObject(fieldQuery);
 
                 if ((manFolderSearchParameters != null) && Marshal.IsComObject(manFolderSearchParameters))
                     Marshal.FinalReleaseComObject(manFolderSearchParameters);

@@ -50,7 +50,7 @@ namespace VelteTix.Worksite.Services
 
             // UpdateAllWithResults needs a file path, so an empty temp file is created for it and
             // deleted right after the call.
-            var tempCfmsFilePath = Path.GetTempFileName();
+            var tempFilePath = Path.GetTempFileName();
 
             foreach (var pair in settings.ProfileAttributes)
             {
@@ -58,8 +58,8 @@ namespace VelteTix.Worksite.Services
                 manWorkspace.SetAttributeByID(pair.Key, pair.Value);
             }
 
-            var result = manWorkspace.UpdateAllWithResults(tempCfmsFilePath);
-            File.Delete(tempCfmsFilePath);
+            var result = manWorkspace.UpdateAllWithResults(tempFilePath);
+            File.Delete(tempFilePath);
 
             // If the update reports failure, the workspace is not refreshed, no template is
             // applied and nothing is returned.
