@@ -35,9 +35,9 @@ namespace VelteTix.Worksite.Extensibility.Commands
                 cmdObj = new CopyNewVersionCmdClass();
                 cmdObj.Initialize(contextItems);
                 cmdObj.Update();
-                int responceStatus = cmdObj.Status;
+                int commandStatus = cmdObj.Status;
                 int status = cmdObj.Status; // work around compiler cleanup - we need to evaluate it, but we don't care about the value just yet
-                if (responceStatus != 0)
+                if (commandStatus != (int)CommandStatus.nrActiveCommand)
                     return null;
 
                 cmdObj.Execute();

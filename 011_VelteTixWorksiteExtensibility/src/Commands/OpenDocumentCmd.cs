@@ -73,11 +73,11 @@ namespace VelteTix.Worksite.Extensibility.Commands
                 // command can run.
                 cmdObj.Initialize(contextItems);
                 cmdObj.Update();
-                int responceStatus = cmdObj.Status;
+                int commandStatus = cmdObj.Status;
                 // Status is read a second time so the call is not dropped as unused; the first
                 // value decides the branch.
                 int status = cmdObj.Status; // work around compiler cleanup - we need to evaluate it, but we don't care about the value just yet
-                if (responceStatus == 0)
+                if (commandStatus == (int)CommandStatus.nrActiveCommand)
                 {
                     try
                     {

@@ -76,9 +76,9 @@ namespace VelteTix.Worksite.Extensibility.Commands
                 browseCmd.Update();
                 // Status 0 means the dialog can be shown; any other value returns null without
                 // showing it.
-                int responceStatus = browseCmd.Status;
+                int commandStatus = browseCmd.Status;
                 int status = browseCmd.Status; // work around compiler cleanup - we need to evaluate it, but we don't care about the value just yet
-                if (responceStatus == 0)
+                if (commandStatus == (int)CommandStatus.nrActiveCommand)
                 {
                     browseCmd.Execute();
                     // Cancel starts as true and only turns false once the dialog reports a

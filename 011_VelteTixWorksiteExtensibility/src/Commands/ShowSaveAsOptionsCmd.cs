@@ -60,25 +60,24 @@ namespace VelteTix.Worksite.Extensibility.Commands
                 contextItemsForExt.Add("NRTDocument", doc);
                 contextItemsForExt.Add("ParentWindow", settings.WindowHandle);
                 contextItemsForExt.Add("IManExt.SaveAsOptionCmd.SaveAsTypesArray", settings.SaveAsTypeOptions);
-                // Each flag is boxed as an object bool, so the context gets a true boolean value
-                // whatever the property type is.
-                contextItemsForExt.Add("IManExt.SaveAsOptionCmd.ShowSaveAsTypeOption", settings.ShowSaveAsTypeOptions? (object)true : (object)false);
-                contextItemsForExt.Add("IManExt.SaveAsOptionCmd.ShowLocalSaveAs", settings.ShowLocalSaveAs? (object)true : (object)false);
+                // Each flag goes into the context as a boxed bool.
+                contextItemsForExt.Add("IManExt.SaveAsOptionCmd.ShowSaveAsTypeOption", settings.ShowSaveAsTypeOptions);
+                contextItemsForExt.Add("IManExt.SaveAsOptionCmd.ShowLocalSaveAs", settings.ShowLocalSaveAs);
                 // The constructor turns on new version and new document by default, and replace
                 // original stays off unless a caller sets it.
-                contextItemsForExt.Add("IManExt.CheckIn.EnableReplaceOriginal", settings.EnableReplaceOriginal? (object)true : (object)false);
-                contextItemsForExt.Add("IManExt.CheckIn.EnableNewVersion", settings.EnableNewVersion? (object)true : (object)false);
-                contextItemsForExt.Add("IManExt.CheckIn.EnableNewDocument", settings.EnableNewDocument? (object)true : (object)false);
+                contextItemsForExt.Add("IManExt.CheckIn.EnableReplaceOriginal", settings.EnableReplaceOriginal);
+                contextItemsForExt.Add("IManExt.CheckIn.EnableNewVersion", settings.EnableNewVersion);
+                contextItemsForExt.Add("IManExt.CheckIn.EnableNewDocument", settings.EnableNewDocument);
               
                 contextItems = contextItemsForExt;
                 cmdObj = new SaveAsOptionCmdClass();
                 cmdObj.Initialize(contextItems);
                 cmdObj.Update();
-                int responceStatus = cmdObj.Status;
-                // Status is read twice so the call stays; the first read, held in responceStatus,
+                int commandStatus = cmdObj.Status;
+                // Status is read twice so the call stays; the first read, held in commandStatus,
                 // decides the branch.
                 int status = cmdObj.Status; // work around compiler cleanup - we need to evaluate it, but we don't care about the value just yet
-                if (responceStatus == 0)
+                if (commandStatus == (int)CommandStatus.nrActiveCommand)
                 {
 
                     cmdObj.Execute();
