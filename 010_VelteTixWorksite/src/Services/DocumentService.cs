@@ -575,7 +575,7 @@ namespace VelteTix.Worksite.Services
 
                         // Only IDs up to 54 with a non-empty value are copied. Empty folder values
                         // never clear a document field.
-                        if (!string.IsNullOrEmpty(propertyValue) && attributeCode <= 54)
+                        if (!string.IsNullOrEmpty(propertyValue) && attributeId <= imProfileAttributeID.imProfileCustom30)
                         {
                             // excludedAttributes is compared by casting each entry to
                             // imProfileAttributeID, so ProfileAttribute values must share the same
@@ -638,12 +638,12 @@ namespace VelteTix.Worksite.Services
                             // Numeric ranges select the value type. IDs 41–44 are parsed as
                             // double. For these, a value that is not numeric throws
                             // FormatException, which is not wrapped as a WorksiteException.
-                            if (attributeCode >= 41 && attributeCode <= 44)
+                            if (attributeId >= imProfileAttributeID.imProfileCustom17 && attributeId <= imProfileAttributeID.imProfileCustom20)
                             {
                                 _logger.DebugFormat("The {0} property is going to be set for the document with the value of {1}", attributeId, propertyValue);
                                 doc.SetAttributeByID(attributeId, double.Parse(propertyValue));
                             }
-                            else if (attributeCode >= 45 && attributeCode <= 48)
+                            else if (attributeId >= imProfileAttributeID.imProfileCustom21 && attributeId <= imProfileAttributeID.imProfileCustom24)
                             {
                                 _logger.DebugFormat("The {0} property is going to be set for the document with the value of {1}", attributeId, propertyValue);
                                 // Two date forms are accepted. One is "yyyy-mm-dd", for example
@@ -672,7 +672,7 @@ namespace VelteTix.Worksite.Services
                                     doc.SetAttributeByID(attributeId, finalDateTime);
                                 }
                             }
-                            else if (attributeCode >= 49 && attributeCode <= 52)
+                            else if (attributeId >= imProfileAttributeID.imProfileCustom25 && attributeId <= imProfileAttributeID.imProfileCustom28)
                             {
                                 _logger.DebugFormat("The {0} property is going to be set for the document with the value of {1}", attributeId, propertyValue);
                                 // For IDs 49–52, only the exact string "Y" becomes true. Every
