@@ -91,15 +91,15 @@ namespace VelteTix.Core.Services
 				// beside the component.
 				var config = System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None);
 
-				var confi = config.Sections.Cast<System.Configuration.ConfigurationSection>();
+				var configSections = config.Sections.Cast<System.Configuration.ConfigurationSection>();
 
 				// Matches on the handler's short type name inside the declared type string, so
 				// assembly-qualified declarations also match. With no such section,
 				// XmlConfigurator is not called, and logging stays unconfigured instead of
 				// reporting a load error. Mono leaves Type null for machine.config's sections.
-				var logSection = confi.Any(s => (s.SectionInformation.Type ?? "").Contains(typeof(log4net.Config.Log4NetConfigurationSectionHandler).Name));
+				var hasLog4NetSection = configSections.Any(s => (s.SectionInformation.Type ?? "").Contains(typeof(log4net.Config.Log4NetConfigurationSectionHandler).Name));
 
-				if (logSection == true)
+				if (hasLog4NetSection == true)
 				{
 					XmlConfigurator.Configure();
 				}

@@ -68,7 +68,7 @@ namespace VelteTix.Core.ComInteropServices
             {
                 IntPtr pFuncDesc;
                 string name, documentation, helpfile;
-                int id;
+                int helpContext;
 
                 pInfo.GetFuncDesc(i, out pFuncDesc);
 
@@ -81,7 +81,7 @@ namespace VelteTix.Core.ComInteropServices
                     funcDesc.memid,
                     out name,
                     out documentation,
-                    out id,
+                    out helpContext,
                     out helpfile);
 
                 //save method/property name and documentation

@@ -88,10 +88,10 @@ namespace VelteTix.Core.Cryptography
                 //Load private key into encryption algorithm
                 cryptoServiceProvider.FromXmlString(privateKeyXmlDocument.OuterXml);
                 //Decrypt cipher text
-                Byte[] encryptedData = cryptoServiceProvider.Decrypt(Convert.FromBase64String(cipherText), false);
+                Byte[] decryptedData = cryptoServiceProvider.Decrypt(Convert.FromBase64String(cipherText), false);
                 // The padding flag and UTF-8 decoding must match EncryptWithPublicKey, or the
                 // round trip fails.
-                return Encoding.UTF8.GetString(encryptedData);
+                return Encoding.UTF8.GetString(decryptedData);
             }
             catch
             {

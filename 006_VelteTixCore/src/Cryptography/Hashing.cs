@@ -68,7 +68,7 @@ namespace VelteTix.Core.Cryptography
         /// </summary>
         /// <param name="input">String to be hashed</param>
         /// <param name="salt">Salt to add to the end of the input</param>
-        /// <returns>MD5 hash of the string.  The byte output is converted so that is is incode64 string format</returns>
+        /// <returns>MD5 hash of the string.  The byte output is converted so that is is Base64 string format</returns>
         public static String ComputeMD5Hash(String input, String salt = null)
         {
             return ComputeHash<MD5CryptoServiceProvider>(input, salt);
@@ -205,10 +205,10 @@ namespace VelteTix.Core.Cryptography
                     value.Append(entropy);
                 }
                 // encryption/hashing
-                Byte[] cipherText = sha256Managed.ComputeHash(Encoding.UTF8.GetBytes(value.ToString()));
+                Byte[] hashBytes = sha256Managed.ComputeHash(Encoding.UTF8.GetBytes(value.ToString()));
 
                 // A SHA-256 digest is 32 bytes, which encodes to 44 Base64 characters.
-                return Convert.ToBase64String(cipherText);
+                return Convert.ToBase64String(hashBytes);
             }
             catch
             {
