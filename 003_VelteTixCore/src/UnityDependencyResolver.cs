@@ -26,9 +26,8 @@ namespace VelteTix.Core
             if (configuration.HasFile == false)
                 throw new ConfigurationErrorsException(string.Format("Unity configuration file was not found. Expected at {0}", configuration.FilePath));
 
-            var sectionRaw = configuration.GetSection("unity");
             // The cast throws if the "unity" section has another type.
-            var section = (UnityConfigurationSection)sectionRaw;
+            var section = (UnityConfigurationSection)configuration.GetSection("unity");
 
             _container = _container.LoadConfiguration(section);
             // Registering itself lets container-built types take IDependencyResolver as a

@@ -38,10 +38,9 @@ namespace VelteTix.Core.Services
         {
             // Only levels strictly above Error get the error icon. Error itself and any lower
             // level show the warning icon.
-            var icon = (MessageBoxIcon)
-                (loggingEvent.Level.Value > Level.Error.Value
+            var icon = loggingEvent.Level.Value > Level.Error.Value
                      ? MessageBoxIcon.Error
-                     : MessageBoxIcon.Warning);
+                     : MessageBoxIcon.Warning;
 
             var sb = new StringBuilder();
             sb.AppendLine("An unexpected error was reported:");

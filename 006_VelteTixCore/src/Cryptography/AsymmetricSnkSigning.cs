@@ -21,13 +21,13 @@ namespace VelteTix.Core.Cryptography
         {
             // GetManifestResourceStream returns null when the resource name is not found. The
             // BinaryReader constructor then throws ArgumentNullException.
-            using (Stream snkStreamPhoenix =
+            using (Stream defaultSnkStream =
                  Assembly.GetExecutingAssembly().GetManifestResourceStream("VelteTix.Core.Cryptography.VelteTix.snk"))
-            using (BinaryReader snkReaderPhoenix = new BinaryReader(snkStreamPhoenix))
+            using (BinaryReader defaultSnkReader = new BinaryReader(defaultSnkStream))
             {
                 // The whole key is read in one call. Convert.ToInt32 throws OverflowException if
                 // the stream length exceeds int.MaxValue.
-                Byte[] snkBytes = snkReaderPhoenix.ReadBytes(Convert.ToInt32(snkStreamPhoenix.Length));
+                Byte[] snkBytes = defaultSnkReader.ReadBytes(Convert.ToInt32(defaultSnkStream.Length));
                 SignAndSaveXML(xmlForSigningFilePath, outputSignedXmlFilePath, snkBytes);
             }
         }
@@ -88,11 +88,11 @@ namespace VelteTix.Core.Cryptography
         /// <returns>True if the signature was validated; otherwise false</returns>
         public static bool ValidateSignedXML(string signedXmlFilePath)
         {
-            using (Stream snkStreamPhoenix =
+            using (Stream defaultSnkStream =
                   Assembly.GetExecutingAssembly().GetManifestResourceStream("VelteTix.Core.Cryptography.VelteTix.snk"))
-            using (BinaryReader snkReaderPhoenix = new BinaryReader(snkStreamPhoenix))
+            using (BinaryReader defaultSnkReader = new BinaryReader(defaultSnkStream))
             {
-                Byte[] snkBytes = snkReaderPhoenix.ReadBytes(Convert.ToInt32(snkStreamPhoenix.Length));
+                Byte[] snkBytes = defaultSnkReader.ReadBytes(Convert.ToInt32(defaultSnkStream.Length));
                 return ValidateSignedXML(signedXmlFilePath, snkBytes);
             }
         }
@@ -134,8 +134,7 @@ namespace VelteTix.Core.Cryptography
            
             // Only the public parameters are used for checking. A 160-byte public key blob
             // therefore verifies as well as the full key pair.
-            bool signatureVerified = VerifyXml(doc, GetRSAFromSnkBytes(snkBytes));
-            return signatureVerified;
+            return VerifyXml(doc, GetRSAFromSnkBytes(snkBytes));
         }
 
         /// <summary>
@@ -215,7 +214,7 @@ namespace VelteTix.Core.Cryptography
         }
 
         /// <summary>
-        /// Builds an RSACrystoService crystoServiceProvider from the snk key file supplied.
+        /// Builds an RSACryptoServiceProvider from the snk key file supplied.
         /// </summary>
         /// <param name="snkBytes">snk key bytes</param>
         /// <returns>RSA provider holding the key</returns>
@@ -284,7 +283,7 @@ namespace VelteTix.Core.Cryptography
             // big-endian. Every field is therefore reversed after copying.
             Array.Reverse(parameters.Exponent);
 
-            parameters.Modulus = BlockCopy(keyBytes, modulusIdx, 128);
+            parameters.Modulus = BlockCopy(keyBytes, modulusIdx, Constants.BLOCK_SIZE * 2);
             Array.Reverse(parameters.Modulus);
 
             // A public blob ends after the modulus, so only Exponent and Modulus are set.
@@ -293,22 +292,22 @@ namespace VelteTix.Core.Cryptography
                 return parameters;
             }
 
-            parameters.P = BlockCopy(keyBytes, pIdx, 64);
+            parameters.P = BlockCopy(keyBytes, pIdx, Constants.BLOCK_SIZE);
             Array.Reverse(parameters.P);
 
-            parameters.Q = BlockCopy(keyBytes, qIdx, 64);
+            parameters.Q = BlockCopy(keyBytes, qIdx, Constants.BLOCK_SIZE);
             Array.Reverse(parameters.Q);
 
-            parameters.DP = BlockCopy(keyBytes, dpIdx, 64);
+            parameters.DP = BlockCopy(keyBytes, dpIdx, Constants.BLOCK_SIZE);
             Array.Reverse(parameters.DP);
 
-            parameters.DQ = BlockCopy(keyBytes, dqIdx, 64);
+            parameters.DQ = BlockCopy(keyBytes, dqIdx, Constants.BLOCK_SIZE);
             Array.Reverse(parameters.DQ);
 
-            parameters.InverseQ = BlockCopy(keyBytes, invQIdx, 64);
+            parameters.InverseQ = BlockCopy(keyBytes, invQIdx, Constants.BLOCK_SIZE);
             Array.Reverse(parameters.InverseQ);
 
-            parameters.D = BlockCopy(keyBytes, dIdx, 128);
+            parameters.D = BlockCopy(keyBytes, dIdx, Constants.BLOCK_SIZE * 2);
             Array.Reverse(parameters.D);
 
             return parameters;
@@ -357,8 +356,7 @@ namespace VelteTix.Core.Cryptography
         /// <returns>True if the buffer is RSA1</returns>
         private static bool CheckRSA1(byte[] pubkey)
         {
-            // The offset 20 equals Constants.MAGIC_PUB_IDX.
-            return CheckMagic(pubkey, new byte[] { 0x52, 0x53, 0x41, 0x31 }, 20);
+            return CheckMagic(pubkey, new byte[] { 0x52, 0x53, 0x41, 0x31 }, Constants.MAGIC_PUB_IDX);
         }
 
         /// <summary>
@@ -368,8 +366,7 @@ namespace VelteTix.Core.Cryptography
         /// <returns>True if the buffer is RSA2</returns>
         private static bool CheckRSA2(byte[] keypair)
         {
-            // The offset 8 equals Constants.MAGIC_PRIV_IDX.
-            return CheckMagic(keypair, new byte[] { 0x52, 0x53, 0x41, 0x32 }, 8);
+            return CheckMagic(keypair, new byte[] { 0x52, 0x53, 0x41, 0x32 }, Constants.MAGIC_PRIV_IDX);
         }
 
         /// <summary>

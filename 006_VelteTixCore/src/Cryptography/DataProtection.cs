@@ -175,7 +175,7 @@ namespace VelteTix.Core.Cryptography
                 };
 
                 // Create a new key name clause(lookup on decryption).
-                var kin = new KeyInfoName { Value = "SecretKey" };
+                var kin = new KeyInfoName { Value = Constants.XML_ENCRYPTION_KEYNAME };
 
                 // Add the key by name clause.
                 edElement.KeyInfo.AddClause(kin);
@@ -230,7 +230,7 @@ namespace VelteTix.Core.Cryptography
                 // Create a new instance of the EncryptedXml class 
                 // and use it to decrypt the XmlDocument.
                 var exml = new EncryptedXml(encryptedDoc);
-                exml.AddKeyNameMapping("SecretKey", tdeskey);
+                exml.AddKeyNameMapping(Constants.XML_ENCRYPTION_KEYNAME, tdeskey);
                 exml.DecryptDocument();
 
                 //return decrypted xml string
