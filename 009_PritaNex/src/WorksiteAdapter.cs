@@ -130,16 +130,16 @@ namespace PritaNex
                 var pathBuilder = _container.Resolve<IPathBuilderService>();
                 // A failed client/matter path lookup returns null rather than throwing, so the
                 // dialog falls back to the work file folder.
-                string filePath = GetWorkspacePathFromCustomValues(pathBuilder, custom1, custom2);
-                if (string.IsNullOrEmpty(filePath))
+                string defaultLocation = GetWorkspacePathFromCustomValues(pathBuilder, custom1, custom2);
+                if (string.IsNullOrEmpty(defaultLocation))
                 {
-                    filePath = pathBuilder.Build(WorkAreaPath.Worklist);
+                    defaultLocation = pathBuilder.Build(WorkAreaPath.Worklist);
                 }
 
                 var settings = new EnhancedFileSaveCmdSettings
                 {
                     FileName = args.FilePath,
-                    DefaultLocation = filePath,
+                    DefaultLocation = defaultLocation,
                     WindowHandle = args.WindowHandle
                 };
 
@@ -408,7 +408,7 @@ namespace PritaNex
 
         /// <summary>
         /// This is a two-step lookup: first the workspace by Custom1/Custom2, then a folder inside
-        /// that workspace by its full UNC path. Each step must return exactly one match.
+        /// that workspace by its path from the workspace. Each step must return exactly one match.
         /// </summary>
         private string GetFolderIdFromClientMatterFolder(string database, string custom1, string custom2, string folderPath)
         {
@@ -430,7 +430,7 @@ namespace PritaNex
             {
                 int workspaceId = workspaces[0].WorkspaceId;
                 // A folder's path reads "\Documents\Legal"; callers also pass it without the leading backslash.
-                string folderUNCPath = "\\" + (folderPath ?? "").TrimStart('\\');
+                string rootedFolderPath = "\\" + (folderPath ?? "").TrimStart('\\');
                 var folderSearchService = _container.Resolve<IFolderSearchService>();
 
                 var folderSearchSettings = new FolderSearchSettings
@@ -444,7 +444,7 @@ namespace PritaNex
                                                                               },
                                                                               {
                                                                                   FolderSearchAttributes.FolderPath,
-                                                                                  folderUNCPath
+                                                                                  rootedFolderPath
                                                                               }
                                                                           }
                                                };
@@ -457,7 +457,7 @@ namespace PritaNex
                 }
                 // This is reached for both zero and several folders.
                 throw new WorksiteException(string.Format("Multiple or zero folders found with WorksiteId={0} and FolderPath='{1}'. " +
-                    "Document will be imported to the database but not assigned to a folder.", workspaceId, folderUNCPath));
+                    "Document will be imported to the database but not assigned to a folder.", workspaceId, rootedFolderPath));
             }
             // This is reached for both zero and several workspaces.
             throw new WorksiteException(string.Format("Multiple or zero workspaces found with Custom1={0} and Custom2={1}. " +
