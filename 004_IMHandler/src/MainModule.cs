@@ -630,7 +630,7 @@ namespace IMHandler
             // comes out as "".
             string sExtension = gsPath.Substring(gsPath.LastIndexOf(".") + 1).ToLower();
             sLog = sLog + "\r\nExtension: " + sExtension;
-            string sProfileType = SetProfileType(sExtension).ToString();
+            string sProfileType = GetProfileType(sExtension).ToString();
 
             // The matter is split at its last dot. "12345.0007" gives client 12345 and matter
             // 0007. "A.B.C" gives client "A.B" and matter "C". With no dot, LastIndexOf returns
@@ -1071,7 +1071,7 @@ namespace IMHandler
                 }
 
                 string sExtension = gsPath.Substring(gsPath.LastIndexOf(".") + 1).ToLower();
-                string sProfileType = SetProfileType(sExtension).ToString();
+                string sProfileType = GetProfileType(sExtension).ToString();
 
                 string sMatterId = gsMatter.Substring(gsMatter.LastIndexOf(".") + 1);
                 string sClientId;
@@ -1730,7 +1730,7 @@ namespace IMHandler
             int iCount = oDocuments.Count();
             for (int i = 0; i < iCount; i++)
             {
-                Document oDocument = (Document)oDocuments[i];
+                IDocument oDocument = oDocuments[i];
                 if (sList != "")
                 {
                     sList += "\r\n";
@@ -1872,7 +1872,7 @@ namespace IMHandler
         /// Maps a lowercased extension to a profile type. An unlisted extension gives "", which is
         /// passed as the profile type unchanged.
         /// </summary>
-        private static object SetProfileType(string sExtension)
+        private static object GetProfileType(string sExtension)
         {
             string sType = "";
             switch (sExtension)
@@ -1945,7 +1945,7 @@ namespace IMHandler
         /// Maps a class or short code to a folder under the matter, using the same table as
         /// ListFiles. Any other value gives Documents\Legal.
         /// </summary>
-        private static object SetDestination(string sClass)
+        private static object GetDestination(string sClass)
         {
             string sDestination = "\\Documents\\Legal";
             switch (sClass)
