@@ -27,13 +27,13 @@ namespace IMANEXT2Lib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint obj = null;
+            IConnectionPoint connectionPoint = null;
             // Guid(byte[]) treats the first three fields as little-endian, so these bytes must
             // stay in order.
             Guid id = new Guid(new byte[] { 0x74, 0x52, 0xb0, 250, 0x51, 0xec, 210, 0x11, 0xad, 0x20, 0, 0xc0, 0x4f, 0x68, 3, 0xd0 });
             // A failing HRESULT is thrown before either field is assigned.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out obj);
-            this.m_ConnectionPoint = obj;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -72,16 +72,16 @@ namespace IMANEXT2Lib
                         // Captured before RemoveAt, so count <= 1 later means the list has just
                         // emptied.
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while(true) {
-                                _IDialogEvents_SinkHelper helper = (_IDialogEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                                _IDialogEvents_SinkHelper helper = (_IDialogEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                                 // Delegate equality compares target and method, and only the first
                                 // matching helper is removed.
                                 if ((helper.m_OnOKDelegate != null) && helper.m_OnOKDelegate.Equals(value))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
                                     // The helper leaves the list before Unadvise, so an exception
                                     // here cannot leave it listed.
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -96,9 +96,9 @@ namespace IMANEXT2Lib
                                     }
                                     break;
                                 }
-                                num2++;
+                                index++;
                                 // Reached the end without a match, so nothing changes.
-                                if (num2 >= count)
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -137,14 +137,14 @@ namespace IMANEXT2Lib
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while(true) {
-                                _IDialogEvents_SinkHelper helper = (_IDialogEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                                _IDialogEvents_SinkHelper helper = (_IDialogEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                                 if ((helper.m_OnCancelDelegate != null) && helper.m_OnCancelDelegate.Equals(value))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if (count <= 1)
                                     {
@@ -154,8 +154,8 @@ namespace IMANEXT2Lib
                                     }
                                     break;
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -194,14 +194,14 @@ namespace IMANEXT2Lib
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while(true) {
-                                _IDialogEvents_SinkHelper helper = (_IDialogEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                                _IDialogEvents_SinkHelper helper = (_IDialogEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                                 if ((helper.m_OnInitDialogDelegate != null) && helper.m_OnInitDialogDelegate.Equals(value))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if (count <= 1)
                                     {
@@ -211,8 +211,8 @@ namespace IMANEXT2Lib
                                     }
                                     break;
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -251,14 +251,14 @@ namespace IMANEXT2Lib
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while(true) {
-                                _IDialogEvents_SinkHelper helper = (_IDialogEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                                _IDialogEvents_SinkHelper helper = (_IDialogEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                                 if ((helper.m_OnChangeDelegate != null) && helper.m_OnChangeDelegate.Equals(value))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if (count <= 1)
                                     {
@@ -268,8 +268,8 @@ namespace IMANEXT2Lib
                                     }
                                     break;
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }

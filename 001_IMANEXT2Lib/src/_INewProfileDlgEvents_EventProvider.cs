@@ -30,14 +30,14 @@ namespace IMANEXT2Lib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint obj = null;
+            IConnectionPoint connectionPoint = null;
             // Guid(byte[]) reads the first three fields little-endian, so these bytes must stay in
             // this exact order.
             Guid id = new Guid(new byte[] { 0x43, 0x88, 0x6a, 30, 200, 0x54, 210, 0x11, 0xa6, 0xe2, 0, 0x60, 8, 0x3a, 0x94, 0x2d });
             // A failing HRESULT comes back as an exception here, before either field is assigned,
             // so the provider stays unconnected.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out obj);
-            this.m_ConnectionPoint = obj;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -77,17 +77,17 @@ namespace IMANEXT2Lib
                         // The count is read before RemoveAt, so count <= 1 below means the list
                         // has just become empty.
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while(true) {
-                                _INewProfileDlgEvents_SinkHelper helper = (_INewProfileDlgEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                                _INewProfileDlgEvents_SinkHelper helper = (_INewProfileDlgEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                                 // Delegate equality compares target and method, so an equal
                                 // delegate built separately still matches. Only the first match is
                                 // removed per call.
                                 if ((helper.m_OnOKDelegate != null) && helper.m_OnOKDelegate.Equals(value))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
                                     // The helper is already out of the list when Unadvise runs, so
                                     // a throw here does not leave it behind.
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -102,10 +102,10 @@ namespace IMANEXT2Lib
                                     }
                                     break;
                                 }
-                                num2++;
+                                index++;
                                 // No helper matched, so removing an unknown delegate changes
                                 // nothing.
-                                if (num2 >= count)
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -144,14 +144,14 @@ namespace IMANEXT2Lib
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while(true) {
-                                _INewProfileDlgEvents_SinkHelper helper = (_INewProfileDlgEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                                _INewProfileDlgEvents_SinkHelper helper = (_INewProfileDlgEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                                 if ((helper.m_OnCancelDelegate != null) && helper.m_OnCancelDelegate.Equals(value))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if (count <= 1)
                                     {
@@ -161,8 +161,8 @@ namespace IMANEXT2Lib
                                     }
                                     break;
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -201,14 +201,14 @@ namespace IMANEXT2Lib
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while(true) {
-                                _INewProfileDlgEvents_SinkHelper helper = (_INewProfileDlgEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                                _INewProfileDlgEvents_SinkHelper helper = (_INewProfileDlgEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                                 if ((helper.m_OnInitDialogDelegate != null) && helper.m_OnInitDialogDelegate.Equals(value))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if (count <= 1)
                                     {
@@ -218,8 +218,8 @@ namespace IMANEXT2Lib
                                     }
                                     break;
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -258,14 +258,14 @@ namespace IMANEXT2Lib
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while(true) {
-                                _INewProfileDlgEvents_SinkHelper helper = (_INewProfileDlgEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                                _INewProfileDlgEvents_SinkHelper helper = (_INewProfileDlgEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                                 if ((helper.m_OnChangeDelegate != null) && helper.m_OnChangeDelegate.Equals(value))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if (count <= 1)
                                     {
@@ -275,8 +275,8 @@ namespace IMANEXT2Lib
                                     }
                                     break;
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -315,14 +315,14 @@ namespace IMANEXT2Lib
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while(true) {
-                                _INewProfileDlgEvents_SinkHelper helper = (_INewProfileDlgEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                                _INewProfileDlgEvents_SinkHelper helper = (_INewProfileDlgEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                                 if ((helper.m_PostOnInitDialogDelegate != null) && helper.m_PostOnInitDialogDelegate.Equals(value))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if (count <= 1)
                                     {
@@ -332,8 +332,8 @@ namespace IMANEXT2Lib
                                     }
                                     break;
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }

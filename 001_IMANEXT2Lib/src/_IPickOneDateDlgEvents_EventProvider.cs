@@ -17,10 +17,10 @@ namespace IMANEXT2Lib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint obj = null;
+            IConnectionPoint connectionPoint = null;
             Guid id = new Guid(new byte[] { 230, 0x91, 0x17, 0x3e, 0xbb, 0x20, 0xb9, 0x4e, 0xac, 0x54, 12, 0x25, 0xea, 0x3f, 0xcd, 0x4d });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out obj);
-            this.m_ConnectionPoint = obj;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

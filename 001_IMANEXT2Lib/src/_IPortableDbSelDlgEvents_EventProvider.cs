@@ -17,8 +17,8 @@ namespace IMANEXT2Lib {
         /// connection point released. It always starts a fresh, empty sink list.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            System.Guid tmp = new System.Guid(new byte[] {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
+            System.Guid id = new System.Guid(new byte[] {
                         55,
                         138,
                         36,
@@ -37,8 +37,8 @@ namespace IMANEXT2Lib {
                         170});
             // The 16 bytes form the interface ID that is looked up here. The result is only read
             // through the out parameter.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -50,17 +50,17 @@ namespace IMANEXT2Lib {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                _IPortableDbSelDlgEvents_SinkHelper tmp = new _IPortableDbSelDlgEvents_SinkHelper();
+                _IPortableDbSelDlgEvents_SinkHelper helper = new _IPortableDbSelDlgEvents_SinkHelper();
                 int cookie = 0;
                 // Advise comes before the sink is stored, so if it throws, nothing is added to the
                 // list.
-                this.m_ConnectionPoint.Advise(tmp, out cookie);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // The cookie is the only handle Unadvise accepts, so it must stay with its sink.
-                tmp.m_dwCookie = cookie;
-                tmp.m_OnOKDelegate = handler;
+                helper.m_dwCookie = cookie;
+                helper.m_OnOKDelegate = handler;
                 // Adding the same handler twice creates two sinks, and each must be removed
                 // separately.
-                this.m_aEventSinkHelpers.Add(tmp);
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -73,28 +73,28 @@ namespace IMANEXT2Lib {
                 // The list is null before the first add and after the last sink is released.
                 // Removing then, or removing a handler that was never added, does nothing.
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int cnt = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < cnt); 
+                    ; (i < count); 
                     i = (i + 1)) {
-                        _IPortableDbSelDlgEvents_SinkHelper tmp = ((_IPortableDbSelDlgEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        _IPortableDbSelDlgEvents_SinkHelper helper = ((_IPortableDbSelDlgEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                         // Sinks for the other two events leave this delegate null, so they are
                         // skipped.
-                        if (((tmp.m_OnOKDelegate != null) 
-                                    && tmp.m_OnOKDelegate.Equals(handler))) {
+                        if (((helper.m_OnOKDelegate != null) 
+                                    && helper.m_OnOKDelegate.Equals(handler))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
-                            // cnt was read before RemoveAt. A value of 1 means no sink for any of
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            // count was read before RemoveAt. A value of 1 means no sink for any of
                             // the three events remains, so the connection point is released and
                             // reset to null. The next add will call Init again.
-                            if ((cnt <= 1)) {
+                            if ((count <= 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
                             }
                             // Only the first matching sink is removed. Stopping here also avoids
-                            // using cnt after the list has shrunk.
+                            // using count after the list has shrunk.
                             break;
                         }
                     }
@@ -111,12 +111,12 @@ namespace IMANEXT2Lib {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                _IPortableDbSelDlgEvents_SinkHelper tmp = new _IPortableDbSelDlgEvents_SinkHelper();
+                _IPortableDbSelDlgEvents_SinkHelper helper = new _IPortableDbSelDlgEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp, out cookie);
-                tmp.m_dwCookie = cookie;
-                tmp.m_OnCancelDelegate = handler;
-                this.m_aEventSinkHelpers.Add(tmp);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnCancelDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -127,17 +127,17 @@ namespace IMANEXT2Lib {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int cnt = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < cnt); 
+                    ; (i < count); 
                     i = (i + 1)) {
-                        _IPortableDbSelDlgEvents_SinkHelper tmp = ((_IPortableDbSelDlgEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                        if (((tmp.m_OnCancelDelegate != null) 
-                                    && tmp.m_OnCancelDelegate.Equals(handler))) {
+                        _IPortableDbSelDlgEvents_SinkHelper helper = ((_IPortableDbSelDlgEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        if (((helper.m_OnCancelDelegate != null) 
+                                    && helper.m_OnCancelDelegate.Equals(handler))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
-                            if ((cnt <= 1)) {
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;
@@ -158,12 +158,12 @@ namespace IMANEXT2Lib {
                 if ((this.m_ConnectionPoint == null)) {
                     this.Init();
                 }
-                _IPortableDbSelDlgEvents_SinkHelper tmp = new _IPortableDbSelDlgEvents_SinkHelper();
+                _IPortableDbSelDlgEvents_SinkHelper helper = new _IPortableDbSelDlgEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(tmp, out cookie);
-                tmp.m_dwCookie = cookie;
-                tmp.m_OnInitDialogDelegate = handler;
-                this.m_aEventSinkHelpers.Add(tmp);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_OnInitDialogDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -174,17 +174,17 @@ namespace IMANEXT2Lib {
             System.Threading.Monitor.Enter(this);
             try {
                 if ((this.m_aEventSinkHelpers != null)) {
-                    int cnt = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int i = 0;
                     for (
-                    ; (i < cnt); 
+                    ; (i < count); 
                     i = (i + 1)) {
-                        _IPortableDbSelDlgEvents_SinkHelper tmp = ((_IPortableDbSelDlgEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                        if (((tmp.m_OnInitDialogDelegate != null) 
-                                    && tmp.m_OnInitDialogDelegate.Equals(handler))) {
+                        _IPortableDbSelDlgEvents_SinkHelper helper = ((_IPortableDbSelDlgEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                        if (((helper.m_OnInitDialogDelegate != null) 
+                                    && helper.m_OnInitDialogDelegate.Equals(handler))) {
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            this.m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
-                            if ((cnt <= 1)) {
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                            if ((count <= 1)) {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
                                 this.m_ConnectionPoint = null;
                                 this.m_aEventSinkHelpers = null;

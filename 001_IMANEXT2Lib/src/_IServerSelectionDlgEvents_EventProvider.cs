@@ -24,13 +24,13 @@ namespace IMANEXT2Lib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint obj = null;
+            IConnectionPoint connectionPoint = null;
             // Guid(byte[]) reads the first three fields little-endian, so the byte order here is
             // significant.
             Guid id = new Guid(new byte[] { 0x4c, 0xae, 0x1b, 0xf9, 0x5c, 0xad, 0x10, 0x40, 0x99, 0x9e, 0x2b, 0x4f, 0x7d, 0x6f, 0x7b, 0x49 });
             // A failing HRESULT is thrown here, before any field changes.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out obj);
-            this.m_ConnectionPoint = obj;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -65,16 +65,16 @@ namespace IMANEXT2Lib
                     {
                         // Read before RemoveAt, so count <= 1 means the list is now empty.
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while(true) {
-                                _IServerSelectionDlgEvents_SinkHelper helper = (_IServerSelectionDlgEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                                _IServerSelectionDlgEvents_SinkHelper helper = (_IServerSelectionDlgEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                                 // Matches by delegate equality (target and method), removing only
                                 // the first match per call.
                                 if ((helper.m_OnOKDelegate != null) && helper.m_OnOKDelegate.Equals(value))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     // The connection point is released only once no helper of any
                                     // of the three events remains. The next add runs Init again.
@@ -86,9 +86,9 @@ namespace IMANEXT2Lib
                                     }
                                     break;
                                 }
-                                num2++;
+                                index++;
                                 // No match means the call does nothing.
-                                if (num2 >= count)
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -127,14 +127,14 @@ namespace IMANEXT2Lib
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while(true) {
-                                _IServerSelectionDlgEvents_SinkHelper helper = (_IServerSelectionDlgEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                                _IServerSelectionDlgEvents_SinkHelper helper = (_IServerSelectionDlgEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                                 if ((helper.m_OnCancelDelegate != null) && helper.m_OnCancelDelegate.Equals(value))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if (count <= 1)
                                     {
@@ -144,8 +144,8 @@ namespace IMANEXT2Lib
                                     }
                                     break;
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -184,14 +184,14 @@ namespace IMANEXT2Lib
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while(true) {
-                                _IServerSelectionDlgEvents_SinkHelper helper = (_IServerSelectionDlgEvents_SinkHelper) this.m_aEventSinkHelpers[num2];
+                                _IServerSelectionDlgEvents_SinkHelper helper = (_IServerSelectionDlgEvents_SinkHelper) this.m_aEventSinkHelpers[index];
                                 if ((helper.m_OnInitDialogDelegate != null) && helper.m_OnInitDialogDelegate.Equals(value))
                                 {
-                                    this.m_aEventSinkHelpers.RemoveAt(num2);
+                                    this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                     if (count <= 1)
                                     {
@@ -201,8 +201,8 @@ namespace IMANEXT2Lib
                                     }
                                     break;
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }

@@ -21,7 +21,7 @@ namespace IMANEXT3Lib
         /// Looks up the connection point for this event interface by GUID. A failed lookup throws
         /// before either field is set, so no partial state remains.
         /// </summary>
-        private void Init() { System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null; System.Guid tempGuid = new System.Guid(new byte[] { 0x04, 0x9f, 0x67, 0x31, 0xbd, 0x3e, 0xd2, 0x11, 0xa6, 0xdd, 0x00, 0x60, 0x08, 0x3a, 0x94, 0x2d }); m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint); m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint; m_aEventSinkHelpers = new System.Collections.ArrayList(); }
+        private void Init() { System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null; System.Guid id = new System.Guid(new byte[] { 0x04, 0x9f, 0x67, 0x31, 0xbd, 0x3e, 0xd2, 0x11, 0xa6, 0xdd, 0x00, 0x60, 0x08, 0x3a, 0x94, 0x2d }); m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint); m_ConnectionPoint = connectionPoint; m_aEventSinkHelpers = new System.Collections.ArrayList(); }
         public event _ICommandEvents_PreOnOKEventHandler PreOnOK
         {
             // Every add opens a separate COM subscription. The helper carries the Advise cookie so

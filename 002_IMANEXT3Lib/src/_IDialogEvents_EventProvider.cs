@@ -21,7 +21,7 @@ namespace IMANEXT3Lib
         /// Runs lazily on the first add. The GUID selects this event interface on the container; if
         /// the lookup throws, both fields stay null and the next add tries again.
         /// </summary>
-        private void Init() { System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null; System.Guid tempGuid = new System.Guid(new byte[] { 0x74, 0x52, 0xb0, 0xfa, 0x51, 0xec, 0xd2, 0x11, 0xad, 0x32, 0x00, 0xc0, 0x4f, 0x68, 0x03, 0xd0 }); m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint); m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint; m_aEventSinkHelpers = new System.Collections.ArrayList(); }
+        private void Init() { System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null; System.Guid id = new System.Guid(new byte[] { 0x74, 0x52, 0xb0, 0xfa, 0x51, 0xec, 0xd2, 0x11, 0xad, 0x32, 0x00, 0xc0, 0x4f, 0x68, 0x03, 0xd0 }); m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint); m_ConnectionPoint = connectionPoint; m_aEventSinkHelpers = new System.Collections.ArrayList(); }
         public event _IDialogEvents_OnOKEventHandler OnOK
         {
             // Each handler gets its own helper and Advise cookie, so adding the same delegate

@@ -22,7 +22,7 @@ namespace IMANEXT3Lib
         /// Called from add when no connection point is held. The byte array is the interface GUID
         /// passed to FindConnectionPoint, and the list is created only after the lookup succeeds.
         /// </summary>
-        private void Init() { System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null; System.Guid tempGuid = new System.Guid(new byte[] { 0x54, 0xc7, 0x9b, 0x88, 0xb0, 0x7e, 0xd0, 0x46, 0xb2, 0x20, 0xad, 0xf9, 0x32, 0xe2, 0xf7, 0x46 }); m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint); m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint; m_aEventSinkHelpers = new System.Collections.ArrayList(); }
+        private void Init() { System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null; System.Guid id = new System.Guid(new byte[] { 0x54, 0xc7, 0x9b, 0x88, 0xb0, 0x7e, 0xd0, 0x46, 0xb2, 0x20, 0xad, 0xf9, 0x32, 0xe2, 0xf7, 0x46 }); m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint); m_ConnectionPoint = connectionPoint; m_aEventSinkHelpers = new System.Collections.ArrayList(); }
         public event _INewOpenCommandEvents_PreOnOKEventHandler PreOnOK
         {
             // Advise must run before the cookie is stored, since Unadvise later needs that cookie.

@@ -28,14 +28,14 @@ namespace IMANEXTLib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint pCP;
+            IConnectionPoint connectionPoint;
             // The connection point is found by the event interface's identifier. These sixteen
             // bytes must stay equal to that identifier in Guid byte order, or the lookup fails.
-            System.Guid g = new System.Guid(new byte[] { 117, 157, 70, 195, 189, 94, 213, 17, 129, 69, 0, 192, 79, 97, 14, 44 });
+            System.Guid id = new System.Guid(new byte[] { 117, 157, 70, 195, 189, 94, 213, 17, 129, 69, 0, 192, 79, 97, 14, 44 });
             // If the container has no such connection point, this call throws. m_ConnectionPoint
             // then stays null and the next add tries the lookup again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             // A new list goes with the new connection point. Both are dropped together when the
             // last sink is removed.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

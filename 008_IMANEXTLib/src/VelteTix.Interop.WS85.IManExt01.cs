@@ -27,14 +27,14 @@ namespace IMANEXTLib
         /// </summary>
         private void Init()
         {
-            IConnectionPoint pCP;
+            IConnectionPoint connectionPoint;
             // These bytes are the dialog event interface's identifier in Guid byte order. A
             // different value finds a different connection point, or none at all.
-            System.Guid g = new System.Guid(new byte[] { 11, 222, 8, 127, 59, 197, 211, 17, 170, 133, 0, 192, 79, 104, 3, 209 });
+            System.Guid id = new System.Guid(new byte[] { 11, 222, 8, 127, 59, 197, 211, 17, 170, 133, 0, 192, 79, 104, 3, 209 });
             // A missing connection point surfaces as an exception from this call. Both fields keep
             // their old values, so a later add simply retries.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            m_ConnectionPointContainer.FindConnectionPoint(ref id, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             // The list lives exactly as long as the connection point. When the list is not null,
             // the point is advised at least once.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
