@@ -9,7 +9,7 @@ namespace IMANEXT2Lib
     /// this GUID, and every member forwards to it, so the GUID, interface list and member order
     /// must match the registered type library.
     /// </summary>
-    [ComImport, ClassInterface((short) 0), Guid("EE701CEB-2591-46DF-BCD4-08C7DC981F1F"), ComSourceInterfaces("IMANEXT2Lib._ICommandEvents\0\0"), TypeLibType((short) 2)]
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("EE701CEB-2591-46DF-BCD4-08C7DC981F1F"), ComSourceInterfaces("IMANEXT2Lib._ICommandEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class IManFileOpenCmdClass : IMANEXTLib.ICommand, IManFileOpenCmd, _ICommandEvents_Event, IMANEXTLib.ICommand2, IMANEXTLib.ICommandCPSink
     {
         /// <summary>
@@ -119,7 +119,7 @@ namespace IMANEXT2Lib
     /// Wrapper for the file-open dialog; it exposes only Show, and its events arrive through the
     /// _IDialogEvents source interface named in ComSourceInterfaces.
     /// </summary>
-    [ComImport, TypeLibType((short) 2), ComSourceInterfaces("IMANEXT2Lib._IDialogEvents\0\0"), ClassInterface((short) 0), Guid("0CA6E0BE-BE2E-47BE-8CD9-27C69E594D20")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("IMANEXT2Lib._IDialogEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("0CA6E0BE-BE2E-47BE-8CD9-27C69E594D20")]
     public class IManFileOpenDlgClass : IIManFileOpenDlg, IManFileOpenDlg, _IDialogEvents_Event
     {
         /// <summary>
@@ -134,7 +134,7 @@ namespace IMANEXT2Lib
     /// Wrapper for the file-save command, with the same member layout and DISPIDs as the file-open
     /// command class; changes to one usually apply to both.
     /// </summary>
-    [ComImport, ClassInterface((short) 0), TypeLibType((short) 2), ComSourceInterfaces("IMANEXT2Lib._ICommandEvents\0\0"), Guid("F2984223-2B6C-4594-9088-B320835F3E7B")]
+    [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("IMANEXT2Lib._ICommandEvents\0\0"), Guid("F2984223-2B6C-4594-9088-B320835F3E7B")]
     public class IManFileSaveCmdClass : IMANEXTLib.ICommand, IManFileSaveCmd, _ICommandEvents_Event, IMANEXTLib.ICommand2, IMANEXTLib.ICommandCPSink
     {
         [DispId(2), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
@@ -222,7 +222,7 @@ namespace IMANEXT2Lib
     /// extra-event and routing interfaces, so callers can read and write profile fields and drive
     /// dialog events.
     /// </summary>
-    [ComImport, TypeLibType((short) 2), ComSourceInterfaces("IMANEXT2Lib._IDialogEvents\0\0"), Guid("E542FDFC-F2F4-48A8-832C-098C8DD8CF72"), ClassInterface((short) 0)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("IMANEXT2Lib._IDialogEvents\0\0"), Guid("E542FDFC-F2F4-48A8-832C-098C8DD8CF72"), ClassInterface(ClassInterfaceType.None)]
     public class IManFileSaveDlgClass : IIManFileSaveDlg, IManFileSaveDlg, _IDialogEvents_Event, IIManFileSaveDlg2, IIManFileSaveDlg3, ICommandEventSink, IImportCmdExtraEventSink, IManDlgEventRouter
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]

@@ -6,8 +6,8 @@ namespace IMANEXT2Lib
 
 	// Wrapper class for interface ICommand
 	[ComSourceInterfaces( "IMANEXT2Lib._ICommandEvents\0\0" )]
-	[TypeLibType( 2 )]
-	[ClassInterface( (short) 0 )]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
+	[ClassInterface(ClassInterfaceType.None)]
 	[Guid( "E3AF501C-F89B-48AC-AFC8-636B4AE3BC1F" )]
 	[ComImport]
 	public class IManRefileCmdClass : IMANEXTLib.ICommand, IManRefileCmd, _ICommandEvents_Event, IMANEXTLib.ICommand2, IMANEXTLib.ICommandCPSink

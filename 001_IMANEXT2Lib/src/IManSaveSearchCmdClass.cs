@@ -5,9 +5,9 @@ namespace IMANEXT2Lib
 {
 
 	// Wrapper class for interface ICommand
-	[ClassInterface( (short) 0 )]
+	[ClassInterface(ClassInterfaceType.None)]
 	[Guid( "DFF4B518-04A1-44C8-9DD6-E4CF723CBA97" )]
-	[TypeLibType( 2 )]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport]
 	[ComSourceInterfaces( "IMANEXT2Lib._ICommandEvents\0\0" )]
 	public class IManSaveSearchCmdClass : IMANEXTLib.ICommand, IManSaveSearchCmd, _ICommandEvents_Event, IMANEXTLib.ICommand2, IMANEXTLib.ICommandCPSink

@@ -7,7 +7,7 @@ namespace IMANEXT2Lib
     /// TypeLibType 4096 is the dispatchable flag, so the host reaches these methods only through
     /// IDispatch by DispId, never through a vtable.
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("6D69EB72-1C20-4A89-9D7B-8E892F116120")]
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -37,7 +37,7 @@ namespace IMANEXT2Lib
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _IDialogEvents
     {
 
@@ -71,7 +71,7 @@ namespace IMANEXT2Lib
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _IImportCmdExtraEvents
     {
 
@@ -89,7 +89,7 @@ namespace IMANEXT2Lib
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _INewProfileDlgEvents
     {
 
@@ -123,7 +123,7 @@ namespace IMANEXT2Lib
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _IPortableDbSelDlgEvents
     {
 
@@ -148,7 +148,7 @@ namespace IMANEXT2Lib
     [ComImport]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _IServerSelectionDlgEvents
     {
 

@@ -7,7 +7,7 @@ namespace IMANEXT2Lib
 	// Interface IPickOneDateDlg
 	[ComImport]
 	[Guid( "62DD7A92-C1C7-425D-B3F8-3E1822F7075F" )]
-	[TypeLibType( 4160 )]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IPickOneDateDlg
 	{
 		/// <summary>

@@ -6,7 +6,7 @@ namespace IMANEXT2Lib
 	
 	// Interface IPickTwoDatesDlg
 	[ComImport]
-	[TypeLibType( 4160 )]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid( "77817CF3-0F4C-42C7-B7D4-C41818004306" )]
 	public interface IPickTwoDatesDlg
 	{

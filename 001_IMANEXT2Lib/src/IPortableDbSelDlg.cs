@@ -5,7 +5,7 @@ namespace IMANEXT2Lib
 {
 	
 	// Interface IPortableDbSelDlg
-	[TypeLibType( 4160 )]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid( "8A4C863C-BB2B-4FBA-86F3-16C10D27F989" )]
 	[ComImport]
 	public interface IPortableDbSelDlg

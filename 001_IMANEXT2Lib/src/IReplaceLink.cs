@@ -7,7 +7,7 @@ namespace IMANEXT2Lib
 	// Interface IReplaceLink
 	[ComImport]
 	[Guid( "B288E462-1501-42F2-81AB-572F0214E85C" )]
-	[TypeLibType( 4160 )]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IReplaceLink
 	{
 		/// <summary>

@@ -6,7 +6,7 @@ namespace IMANEXT2Lib
 	
 	// Interface ISearchDescriptor
 	[ComImport]
-	[TypeLibType( 4160 )]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[Guid( "7FE807AE-17FA-4124-8ECE-078688C250EB" )]
 	public interface ISearchDescriptor
 	{

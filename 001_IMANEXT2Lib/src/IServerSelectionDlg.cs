@@ -7,7 +7,7 @@ namespace IMANEXT2Lib
 	// Interface IServerSelectionDlg
 	[ComImport]
 	[Guid( "C2DAA974-83CD-4734-B8AF-117CFAA25836" )]
-	[TypeLibType( 4160 )]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IServerSelectionDlg
 	{
 		/// <summary>

@@ -7,7 +7,7 @@ namespace IMANEXT2Lib
 	// Interface IShortcutPropertiesDlg
 	[ComImport]
 	[Guid( "589AA0F2-F4E7-4C48-8066-725F444A0A13" )]
-	[TypeLibType( 4160 )]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IShortcutPropertiesDlg
 	{
 		/// <summary>

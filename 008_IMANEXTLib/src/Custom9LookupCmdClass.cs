@@ -16,7 +16,7 @@ namespace IMANEXTLib
     /// ClassInterface 0 means no class interface is generated, so callers reach the members only
     /// through the listed interfaces.
     /// </summary>
-    [ClassInterface((short) 0), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), Guid("C985EC46-7A82-11D2-A6E4-0060083A942D"), TypeLibType((short) 2)]
+    [ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), Guid("C985EC46-7A82-11D2-A6E4-0060083A942D"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
     public class Custom9LookupCmdClass : ICommand, Custom9LookupCmd, _ICommandEvents_Event, ICommand2, ICommandCPSink
     {

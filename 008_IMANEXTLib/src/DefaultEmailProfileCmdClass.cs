@@ -16,7 +16,7 @@ namespace IMANEXTLib
     /// The GUID here differs from the interface GUID; one is the class id and the other the
     /// interface id, and they must not be swapped.
     /// </summary>
-    [ClassInterface((short) 0), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), TypeLibType((short) 2), Guid("6131106F-B9EE-11D6-ABF9-00C04F6803D1")]
+    [ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("6131106F-B9EE-11D6-ABF9-00C04F6803D1")]
     [ComImport]
     public class DefaultEmailProfileCmdClass : ICommand, DefaultEmailProfileCmd, _ICommandEvents_Event, ICommand2, ICommandCPSink
     {

@@ -15,7 +15,7 @@ namespace IMANEXTLib
     /// The event source string is a double-null-terminated list, so "\0\0" must stay at the end of
     /// the interface name.
     /// </summary>
-    [ClassInterface((short) 0), TypeLibType((short) 2), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), Guid("7DBAB453-F905-11D2-A6F6-0060083A942D")]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), Guid("7DBAB453-F905-11D2-A6F6-0060083A942D")]
     [ComImport]
     public class DefaultProfileCmdClass : ICommand, DefaultProfileCmd, _ICommandEvents_Event, ICommand2, ICommandCPSink
     {

@@ -15,7 +15,7 @@ namespace IMANEXTLib
     /// <summary>
     /// The class exposes only Initialize, Update and Execute, matching the interfaces it lists.
     /// </summary>
-    [ClassInterface((short) 0), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), TypeLibType((short) 2), Guid("69C5CC66-4E76-11D2-A6E1-0060083A942D")]
+    [ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("69C5CC66-4E76-11D2-A6E1-0060083A942D")]
     [ComImport]
     public class DeleteCmdClass : ICommand, DeleteCmd, _ICommandEvents_Event, ICommand2
     {

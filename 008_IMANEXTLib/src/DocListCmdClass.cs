@@ -14,7 +14,7 @@ namespace IMANEXTLib
     /// <summary>
     /// ComSourceInterfaces exposes _ICommandEvents as .NET events through _ICommandEvents_Event.
     /// </summary>
-    [ClassInterface((short) 0), TypeLibType((short) 2), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), Guid("A55B3FE3-11E9-11D6-BBA5-00C04F610D7A")]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), Guid("A55B3FE3-11E9-11D6-BBA5-00C04F610D7A")]
     [ComImport]
     public class DocListCmdClass : ICommand, DocListCmd, _ICommandEvents_Event, ICommand2, ICommandCPSink
     {

@@ -14,7 +14,7 @@ namespace IMANEXTLib
     /// <summary>
     /// The class GUID ends in 40 and the interface GUID in 38; both are fixed COM identities.
     /// </summary>
-    [ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), Guid("1E6A8840-54C8-11D2-A6E2-0060083A942D"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), Guid("1E6A8840-54C8-11D2-A6E2-0060083A942D"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
     public class EditProfileCmdClass : ICommand, EditProfileCmd, _ICommandEvents_Event, ICommand2, ICommandCPSink
     {

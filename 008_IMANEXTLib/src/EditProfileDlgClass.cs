@@ -7,7 +7,7 @@ namespace IMANEXTLib
     /// The dialog raises _IEditProfileDlgEvents, which reach .NET through
     /// _IEditProfileDlgEvents_Event.
     /// </summary>
-    [Guid("1E6A883E-54C8-11D2-A6E2-0060083A942D"), ComSourceInterfaces("IMANEXTLib._IEditProfileDlgEvents\0\0"), TypeLibType((short) 2), ClassInterface((short) 0)]
+    [Guid("1E6A883E-54C8-11D2-A6E2-0060083A942D"), ComSourceInterfaces("IMANEXTLib._IEditProfileDlgEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class EditProfileDlgClass : IEditProfileDlg, EditProfileDlg, _IEditProfileDlgEvents_Event, IEditProfileExtra, INRTHelp
     {

@@ -14,7 +14,7 @@ namespace IMANEXTLib
     /// <summary>
     /// ClassInterface 0 means the members are reachable only through the listed interfaces.
     /// </summary>
-    [ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), Guid("0AC2DF63-23F8-11D3-AD2F-00C04F6803D0"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), Guid("0AC2DF63-23F8-11D3-AD2F-00C04F6803D0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
     public class EditSearchParamCmdClass : ICommand, EditSearchParamCmd, _ICommandEvents_Event, ICommand2, ICommandCPSink
     {

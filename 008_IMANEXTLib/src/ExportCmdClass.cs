@@ -14,7 +14,7 @@ namespace IMANEXTLib
     /// <summary>
     /// The event source list string must keep its trailing "\0\0".
     /// </summary>
-    [ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), TypeLibType((short) 2), ClassInterface((short) 0), Guid("FAB05276-EC51-11D2-AD20-00C04F6803D0")]
+    [ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), Guid("FAB05276-EC51-11D2-AD20-00C04F6803D0")]
     [ComImport]
     public class ExportCmdClass : ICommand, ExportCmd, _ICommandEvents_Event, ICommand2, ICommandCPSink
     {

@@ -6,7 +6,7 @@ namespace IMANEXTLib
     /// <summary>
     /// Events come from the generic _IDialogEvents, not from a dialog-specific interface.
     /// </summary>
-    [ComSourceInterfaces("IMANEXTLib._IDialogEvents\0\0"), Guid("FAB05275-EC51-11D2-AD20-00C04F6803D0"), TypeLibType((short) 2), ClassInterface((short) 0), ComImport]
+    [ComSourceInterfaces("IMANEXTLib._IDialogEvents\0\0"), Guid("FAB05275-EC51-11D2-AD20-00C04F6803D0"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
     public class ExportDlgClass : IExportDlg, ExportDlg, _IDialogEvents_Event, INRTHelp
     {
         /// <summary>

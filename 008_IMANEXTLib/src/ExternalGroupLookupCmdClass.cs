@@ -14,7 +14,7 @@ namespace IMANEXTLib
     /// <summary>
     /// The class GUID ends in AE and the interface GUID in AA, and they must not be swapped.
     /// </summary>
-    [Guid("F11825AE-CAA5-11D3-80E5-00C04F610E2C"), TypeLibType((short) 2), ClassInterface((short) 0), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0")]
+    [Guid("F11825AE-CAA5-11D3-80E5-00C04F610E2C"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0")]
     [ComImport]
     public class ExternalGroupLookupCmdClass : ICommand, ExternalGroupLookupCmd, _ICommandEvents_Event, ICommand2, ICommandCPSink
     {

@@ -14,7 +14,7 @@ namespace IMANEXTLib
     /// <summary>
     /// ClassInterface 0 means callers reach the members only through the listed interfaces.
     /// </summary>
-    [ClassInterface((short) 0), Guid("65EC5E4C-870F-11D3-80D3-00C04F610E2C"), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), TypeLibType((short) 2)]
+    [ClassInterface(ClassInterfaceType.None), Guid("65EC5E4C-870F-11D3-80D3-00C04F610E2C"), ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
     public class ExternalUserLookupCmdClass : ICommand, ExternalUserLookupCmd, _ICommandEvents_Event, ICommand2, ICommandCPSink
     {

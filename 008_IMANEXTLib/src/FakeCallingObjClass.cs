@@ -16,7 +16,7 @@ namespace IMANEXTLib
     /// Its attribute methods use imProfileAttributeID, not the AttributeID type the edit dialog
     /// uses.
     /// </summary>
-    [Guid("6C206135-1A17-482D-B3B7-996B89F2EA55"), TypeLibType((short) 2), ClassInterface((short) 0), ComImport]
+    [Guid("6C206135-1A17-482D-B3B7-996B89F2EA55"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComImport]
     public class FakeCallingObjClass : IFakeCallingObj, FakeCallingObj, IFakeCallingObjHwnd
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]

@@ -14,7 +14,7 @@ namespace IMANEXTLib
     /// <summary>
     /// The command raises _ICommandEvents through _ICommandEvents_Event.
     /// </summary>
-    [ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), Guid("1CB4BA3C-53EE-11D2-A6E2-0060083A942D"), TypeLibType((short) 2), ComImport, ClassInterface((short) 0)]
+    [ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0"), Guid("1CB4BA3C-53EE-11D2-A6E2-0060083A942D"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport, ClassInterface(ClassInterfaceType.None)]
     public class FindListCmdClass : ICommand, FindListCmd, _ICommandEvents_Event, ICommand2, ICommandCPSink
     {
         /// <summary>

@@ -6,7 +6,7 @@ namespace IMANEXTLib
     /// <summary>
     /// Events come from _IFindListDlgEvents through _IFindListDlgEvents_Event.
     /// </summary>
-    [TypeLibType((short) 2), ComSourceInterfaces("IMANEXTLib._IFindListDlgEvents\0\0"), ClassInterface((short) 0), Guid("1CB4BA3A-53EE-11D2-A6E2-0060083A942D")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("IMANEXTLib._IFindListDlgEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("1CB4BA3A-53EE-11D2-A6E2-0060083A942D")]
     [ComImport]
     public class FindListDlgClass : IFindListDlg, FindListDlg, _IFindListDlgEvents_Event, INRTHelp
     {

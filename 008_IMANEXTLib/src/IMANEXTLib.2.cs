@@ -26,8 +26,8 @@ public enum ProgressDlgClip : int
 //Guid: C985EC2C-7A82-11D2-A6E4-0060083A942D
 [global::System.Runtime.InteropServices.ComImport]
 [global::System.Runtime.InteropServices.Guid("C985EC2C-7A82-11D2-A6E4-0060083A942D")]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 [global::System.Runtime.InteropServices.ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0")]
 public class OperatorLookupCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib.OperatorLookupCmd, global::IMANEXTLib._ICommandEvents_Event, global::IMANEXTLib.ICommand2, global::IMANEXTLib.ICommandCPSink
 {
@@ -89,9 +89,9 @@ public class OperatorLookupCmdClass : global::IMANEXTLib.ICommand, global::IMANE
 //Wrapper Class for ICommand Interface
 //Guid: 1F20A1C7-E6C5-11D2-A6EF-0060083A942D
 [global::System.Runtime.InteropServices.ComImport]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 [global::System.Runtime.InteropServices.Guid("1F20A1C7-E6C5-11D2-A6EF-0060083A942D")]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 [global::System.Runtime.InteropServices.ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0")]
 public class PasswordChangeCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib.PasswordChangeCmd, global::IMANEXTLib._ICommandEvents_Event, global::IMANEXTLib.ICommand2, global::IMANEXTLib.ICommandCPSink
 {
@@ -135,9 +135,9 @@ public class PasswordChangeCmdClass : global::IMANEXTLib.ICommand, global::IMANE
 //Wrapper Class for IPasswordChangeDlg Interface
 //Guid: 8B01E039-E6D1-11D2-A6EF-0060083A942D
 [global::System.Runtime.InteropServices.ComImport]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 [global::System.Runtime.InteropServices.ComSourceInterfaces("IMANEXTLib._IPasswordChangeDlgEvents\0\0")]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 [global::System.Runtime.InteropServices.Guid("8B01E039-E6D1-11D2-A6EF-0060083A942D")]
 public class PasswordChangeDlgClass : global::IMANEXTLib.IPasswordChangeDlg, global::IMANEXTLib.PasswordChangeDlg, global::IMANEXTLib._IPasswordChangeDlgEvents_Event, global::IMANEXTLib.INRTHelp
 {
@@ -158,8 +158,8 @@ public class PasswordChangeDlgClass : global::IMANEXTLib.IPasswordChangeDlg, glo
 //Wrapper Class for IEditProfileDlg Interface
 //Guid: EA6EFF81-B793-11D2-8312-00A0C932328D
 [global::System.Runtime.InteropServices.ComImport]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 [global::System.Runtime.InteropServices.ComSourceInterfaces("IMANEXTLib._IEditProfileDlgEvents\0\0")]
 [global::System.Runtime.InteropServices.Guid("EA6EFF81-B793-11D2-8312-00A0C932328D")]
 public class PortableEditProfileDlgClass : global::IMANEXTLib.IEditProfileDlg, global::IMANEXTLib.PortableEditProfileDlg, global::IMANEXTLib._IEditProfileDlgEvents_Event, global::IMANEXTLib.INRTHelp
@@ -208,9 +208,9 @@ public class PortableEditProfileDlgClass : global::IMANEXTLib.IEditProfileDlg, g
 //Guid: 8624F441-BF83-11D2-8313-00A0C932328D
 [global::System.Runtime.InteropServices.ComImport]
 [global::System.Runtime.InteropServices.Guid("8624F441-BF83-11D2-8313-00A0C932328D")]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 [global::System.Runtime.InteropServices.ComSourceInterfaces("IMANEXTLib._INewProfileDlgEvents\0\0")]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 public class PortableNewProfileDlgClass : global::IMANEXTLib.INewProfileDlg, global::IMANEXTLib.PortableNewProfileDlg, global::IMANEXTLib._INewProfileDlgEvents_Event, global::IMANEXTLib.INRTHelp
 {
     /// <summary>
@@ -256,8 +256,8 @@ public class PortableNewProfileDlgClass : global::IMANEXTLib.INewProfileDlg, glo
 //Guid: 66835EC3-EB8C-11D2-BFF6-00C04F6803E0
 [global::System.Runtime.InteropServices.ComImport]
 [global::System.Runtime.InteropServices.Guid("66835EC3-EB8C-11D2-BFF6-00C04F6803E0")]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 [global::System.Runtime.InteropServices.ComSourceInterfaces("IMANEXTLib._IEditProfileDlgEvents\0\0")]
 public class PortableProfileDlgClass : global::IMANEXTLib.IEditProfileDlg, global::IMANEXTLib.PortableProfileDlg, global::IMANEXTLib._IEditProfileDlgEvents_Event, global::IMANEXTLib.INRTHelp
 {
@@ -299,8 +299,8 @@ public class PortableProfileDlgClass : global::IMANEXTLib.IEditProfileDlg, globa
 //Guid: 3F252008-E304-11D2-BFF6-00C04F6803E0
 [global::System.Runtime.InteropServices.ComImport]
 [global::System.Runtime.InteropServices.Guid("3F252008-E304-11D2-BFF6-00C04F6803E0")]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 public class PortableUpdateClass : global::IMANEXTLib.IPortableUpdate, global::IMANEXTLib.PortableUpdate
 {
     /// <summary>
@@ -367,8 +367,8 @@ public class PortableUpdateClass : global::IMANEXTLib.IPortableUpdate, global::I
 //Guid: 64EE6948-4F1E-11D2-A6E1-0060083A942D
 [global::System.Runtime.InteropServices.ComImport]
 [global::System.Runtime.InteropServices.Guid("64EE6948-4F1E-11D2-A6E1-0060083A942D")]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 [global::System.Runtime.InteropServices.ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0")]
 public class PrintCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib.PrintCmd, global::IMANEXTLib._ICommandEvents_Event, global::IMANEXTLib.ICommand2
 {
@@ -400,9 +400,9 @@ public class PrintCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib.Pri
 //Wrapper Class for IProgressDlg Interface
 //Guid: 31723AD0-2965-11D2-8BC8-00A0C970A730
 [global::System.Runtime.InteropServices.ComImport]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 [global::System.Runtime.InteropServices.Guid("31723AD0-2965-11D2-8BC8-00A0C970A730")]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 public class ProgressDlgClass : global::IMANEXTLib.IProgressDlg, global::IMANEXTLib.ProgressDlg
 {
     /// <summary>
@@ -465,8 +465,8 @@ public class ProgressDlgClass : global::IMANEXTLib.IProgressDlg, global::IMANEXT
 //Guid: 5C65DA6C-9154-11D2-A6E6-0060083A942D
 [global::System.Runtime.InteropServices.ComImport]
 [global::System.Runtime.InteropServices.Guid("5C65DA6C-9154-11D2-A6E6-0060083A942D")]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 [global::System.Runtime.InteropServices.ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0")]
 public class PropertiesCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib.PropertiesCmd, global::IMANEXTLib._ICommandEvents_Event, global::IMANEXTLib.ICommand2, global::IMANEXTLib.ICommandCPSink
 {
@@ -510,9 +510,9 @@ public class PropertiesCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLi
 //Wrapper Class for ICommand Interface
 //Guid: 5C65DA6E-9154-11D2-A6E6-0060083A942D
 [global::System.Runtime.InteropServices.ComImport]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 [global::System.Runtime.InteropServices.Guid("5C65DA6E-9154-11D2-A6E6-0060083A942D")]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 [global::System.Runtime.InteropServices.ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0")]
 public class PurgeCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib.PurgeCmd, global::IMANEXTLib._ICommandEvents_Event, global::IMANEXTLib.ICommand2, global::IMANEXTLib.ICommandCPSink
 {
@@ -552,9 +552,9 @@ public class PurgeCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib.Pur
 //Wrapper Class for ICommand Interface
 //Guid: A91E7B69-A4C1-11D2-A6E8-0060083A942D
 [global::System.Runtime.InteropServices.ComImport]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 [global::System.Runtime.InteropServices.Guid("A91E7B69-A4C1-11D2-A6E8-0060083A942D")]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
 [global::System.Runtime.InteropServices.ComSourceInterfaces("IMANEXTLib._ICommandEvents\0\0")]
 public class QuickViewCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib.QuickViewCmd, global::IMANEXTLib._ICommandEvents_Event, global::IMANEXTLib.ICommand2, global::IMANEXTLib.ICommandCPSink
 {
@@ -595,8 +595,8 @@ public class QuickViewCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib
 //Guid: C96AD43F-6268-11D3-80D9-00C04F610D7A
 [global::System.Runtime.InteropServices.ComImport]
 [global::System.Runtime.InteropServices.Guid("C96AD43F-6268-11D3-80D9-00C04F610D7A")]
-[global::System.Runtime.InteropServices.ClassInterface((short)0)]
-[global::System.Runtime.InteropServices.TypeLibType((short)2)]
+[global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
+[global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 public class RSDMSCmdClass : global::IMANEXTLib.ICommand, global::IMANEXTLib.RSDMSCmd, global::IMANEXTLib.ICommand2
 {
     /// <summary>

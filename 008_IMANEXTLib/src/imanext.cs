@@ -188,25 +188,24 @@ namespace IMANEXTLib
     /// nrMaxButton has the same value as nrHelpButton, 0x40000000. It is the highest single-button
     /// bit, not a separate button. Converting 0x40000000 back to a name may give either member.
     /// </summary>
-    nrMaxButton = 0x40000000,
+    nrMaxButton = nrHelpButton,
     /// <summary>
     /// This is a count, not a flag. Its value 5 equals nrOKButton | nrYesAllButton, so it must
     /// never be ORed into a button mask or tested as one.
     /// </summary>
     nrMaxDisplayedButtons = 0x00000005,
     /// <summary>
-    /// 0x10000001 is nrCancelButton (0x10000000) ORed with nrOKButton (0x00000001). Keep it in step
-    /// if either single value changes.
+    /// 0x10000001 is nrCancelButton (0x10000000) ORed with nrOKButton (0x00000001).
     /// </summary>
-    nrOKCancelButtons = 0x10000001,
+    nrOKCancelButtons = nrOKButton | nrCancelButton,
     /// <summary>
     /// 0x01000002 is nrNoButton (0x01000000) ORed with nrYesButton (0x00000002).
     /// </summary>
-    nrYesNoButtons = 0x01000002,
+    nrYesNoButtons = nrYesButton | nrNoButton,
     /// <summary>
     /// 0x11000002 is Yes (0x00000002), No (0x01000000) and Cancel (0x10000000) ORed together.
     /// </summary>
-    nrYesNoCancelButtons = 0x11000002,
+    nrYesNoCancelButtons = nrYesButton | nrNoButton | nrCancelButton,
   }
 
   [System.Runtime.InteropServices.ComImport]
