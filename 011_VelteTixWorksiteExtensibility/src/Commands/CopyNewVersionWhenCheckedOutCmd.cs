@@ -7,7 +7,8 @@ namespace VelteTix.Worksite.Extensibility.Commands
 {
     /// <summary>
     /// Executes with CopyNewVersionWhenCheckedOutCmdSettings and returns a
-    /// CopyNewVersionWhenCheckedOutCmdResult; no Execute override appears in this class.
+    /// CopyNewVersionWhenCheckedOutCmdResult; the class's Execute override is in
+    /// CopyNewVersionWhenCheckedOutCmd.Execute.cs.
     /// </summary>
     public interface ICopyNewVersionWhenCheckedOutCmd
         : IExtensibilityCommand<CopyNewVersionWhenCheckedOutCmdSettings, CopyNewVersionWhenCheckedOutCmdResult>

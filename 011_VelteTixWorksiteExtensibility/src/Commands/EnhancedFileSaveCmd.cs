@@ -8,8 +8,8 @@ using VelteTix.Core;
 namespace VelteTix.Worksite.Extensibility.Commands
 {
     /// <summary>
-    /// Contract resolved from the container for the enhanced save dialog; no Execute override
-    /// appears in this class.
+    /// Contract resolved from the container for the enhanced save dialog; the class's Execute
+    /// override is in EnhancedFileSaveCmd.Execute.cs.
     /// </summary>
     public interface IEnhancedFileSaveCmd
         : IExtensibilityCommand<EnhancedFileSaveCmdSettings, EnhancedFileSaveCmdResult>
