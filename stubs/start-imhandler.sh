@@ -4,8 +4,8 @@
 # IMANAGE_STORE and the practice database stand-in (stubs/SqlServer) listening on 127.0.0.1:1433 as dbserver.example.
 set -e
 root="$(cd "$(dirname "$0")/.." && pwd)"
-exe="$root/004_IMHandler/bin/Debug/net48/IMHandler.exe" sql="$root/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll"
-[ -f "$exe" ] || dotnet build "$root/004_IMHandler/IMHandler.csproj" -v q -nologo >&2
+exe="$root/src/IMHandler/bin/Debug/net48/IMHandler.exe" sql="$root/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll"
+[ -f "$exe" ] || dotnet build "$root/src/IMHandler/IMHandler.csproj" -v q -nologo >&2
 [ -f "$sql" ] || dotnet build "$root/stubs/SqlServer/SqlServer.csproj" -v q -nologo >&2
 grep -q '[[:space:]]dbserver\.example\b' /etc/hosts || echo '127.0.0.1 dbserver.example' >> /etc/hosts
 if ! (: </dev/tcp/127.0.0.1/1433) 2>/dev/null; then

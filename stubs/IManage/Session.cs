@@ -24,7 +24,7 @@ namespace IManage
         Session Current => sessions.Items.FirstOrDefault(s => s.Connected) ?? throw Util.Fail("No connected session");
     }
 
-    // what a COM client activates (005's `new ManDMS()`): as the server does, its session hands its objects out as COM objects
+    // what a COM client activates (VelteTix.Core.Worksite's `new ManDMS()`): as the server does, its session hands its objects out as COM objects
     [Guid("3e0f6a27-94c1-4d8b-b5a2-71c9e8d40f13")]
     public class ManDMSComClass : ManDMSClass { }
 

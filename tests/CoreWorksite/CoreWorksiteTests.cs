@@ -16,7 +16,7 @@ namespace IMHandler.Tests.CoreWorksite
         // Registered once: registering again disposes the connections.
         static CoreWorksiteTests()
         {
-            global::IManage.Activation.ComActivator.EnsureRegistered(); // 005's `new ManDMS()` is the process's first COM activation here
+            global::IManage.Activation.ComActivator.EnsureRegistered(); // VelteTix.Core.Worksite's `new ManDMS()` is the process's first COM activation here
             WorksiteLibraryRegistration.RegisterAll();
         }
 
