@@ -157,16 +157,16 @@ namespace VelteTix.Core.Worksite
         {            
             // Backslashes in folder path are represented as two sequential backslashes, so we should substitute them 
             // so they are ignored. We later substitute them back 
-            var tmp = folderPath.Replace(@"\\", "{!BACKSLASH!}");
-            tmp = tmp.Replace(@"\", "{!SEPARATOR!}");
-            tmp = tmp.Replace("{!BACKSLASH!}", @"\");
-            List<string> folderElements = tmp.Split(new[] { "{!SEPARATOR!}" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var escapedPath = folderPath.Replace(@"\\", "{!BACKSLASH!}");
+            escapedPath = escapedPath.Replace(@"\", "{!SEPARATOR!}");
+            escapedPath = escapedPath.Replace("{!BACKSLASH!}", @"\");
+            List<string> folderElements = escapedPath.Split(new[] { "{!SEPARATOR!}" }, StringSplitOptions.RemoveEmptyEntries).ToList();
             // A path made only of separators, such as "\\\", gives no segments and fails this
             // check.
             Check.IsTrue(folderElements.Count > 0, "The supplied folder path could not be split into 1 or more distinct folder names.");
             
             Manage.IManFolder foundFolder = null;
-            Manage.IManFolder destinationFolder = null;
+            Manage.IManFolder firstFolder = null;
             Manage.IManFolder subFolder = null;
             Manage.IManFolders subfolders = null;
             Manage.IManObjectType objectType = null;
@@ -202,13 +202,13 @@ namespace VelteTix.Core.Worksite
 
                     // Check in case subFolder is an unsupported shortcut since resolving it may have
                     // failed
-                    if (null == destinationFolder)
+                    if (null == firstFolder)
                     {
                         objectType = subFolder.ObjectType;
                         if (objectType.SupportsType(Manage.imObjectType.imFolder))
                         {
                             // keep track of first folder
-                            destinationFolder = subFolder;
+                            firstFolder = subFolder;
                         }
                     }
 
@@ -222,11 +222,11 @@ namespace VelteTix.Core.Worksite
                 if (null != subFolder)
                 {
                     objectType = subFolder.ObjectType;
-                    foundFolder = objectType.SupportsType(Manage.imObjectType.imFolder) ? subFolder : destinationFolder;
+                    foundFolder = objectType.SupportsType(Manage.imObjectType.imFolder) ? subFolder : firstFolder;
                 }
                 else
                 {
-                    foundFolder = destinationFolder;
+                    foundFolder = firstFolder;
                 }
             }
             catch (Exception ) { }

@@ -34,7 +34,7 @@ namespace PritaNex.Domain
 
 
     /// <summary>
-    /// This interface defines a Document. It is a simple wrapper around the WorksiteApi 'Document' classs
+    /// This interface defines a Document. It is a simple wrapper around the VelteTix.Worksite 'Document' class
     /// that is passed back to a COM client via the DocumentService wrapper service class methods.
     /// The interface for the class is defined explicitly as an interface so that this can
     /// be exposed to the COM world. This interface will be exposed as an ActiveX DLL/Component

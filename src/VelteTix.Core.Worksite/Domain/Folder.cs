@@ -78,14 +78,14 @@ public class Folder : IFolder
             StringBuilder sb = new StringBuilder();
             // Each folder in Path adds a backslash and its name, so a folder Reports under Matters
             // gives "\Matters\Reports"; an empty Path gives an empty string, not null.
-            foreach (IManage.IManFolder path in folder.Path)
+            foreach (IManage.IManFolder pathFolder in folder.Path)
             {
                 // Root level entries are left out, so a path never starts with the root folder's
                 // name.
-                if (path.IsRootLevelFolder) continue;
+                if (pathFolder.IsRootLevelFolder) continue;
 
                 sb.Append("\\");
-                sb.Append(path.Name);
+                sb.Append(pathFolder.Name);
             }
 
             FolderPath = sb.ToString();

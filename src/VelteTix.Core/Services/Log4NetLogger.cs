@@ -418,16 +418,14 @@ namespace VelteTix.Core.Services
 				requestedCallingAssemblyPath = new Uri(requestedCallingAssemblyPath).LocalPath;
 			}
 
-			var assembly = new FileInfo(requestedCallingAssemblyPath);
-			var configFilePath = assembly.DirectoryName;
+			var assemblyFile = new FileInfo(requestedCallingAssemblyPath);
+			var directoryName = assemblyFile.DirectoryName;
 
 			// Returns null when the assembly path has no directory part, and the caller treats
 			// null as "no external file".
-			if (!String.IsNullOrEmpty(configFilePath))
+			if (!String.IsNullOrEmpty(directoryName))
 			{
-				configFilePath = Path.Combine(configFilePath, "VelteTix.Logging.xml");
-
-				return configFilePath;
+				return Path.Combine(directoryName, "VelteTix.Logging.xml");
 			}
 
 			return null;

@@ -53,13 +53,13 @@ namespace VelteTix.Worksite.Extensibility.Commands
                 doc = WorksiteConnection.GetObject<NRTDocument>(settings.DocumentId);
                 if (settings.LatestVersion) doc = doc.LatestVersion;
 
-                NRTDocument[] ObjectArray = new NRTDocument[] { doc };
+                NRTDocument[] selectedDocuments = new NRTDocument[] { doc };
 
                 //Create the context items object
                 ContextItems contextItemsForExt = new ContextItemsClass();
                 // The open command reads the documents to open from this context key, as a
                 // one-element array.
-                contextItemsForExt.Add("SelectedNRTDocuments", ObjectArray);
+                contextItemsForExt.Add("SelectedNRTDocuments", selectedDocuments);
 
                 contextItemsForExt.Add("IManExt.OpenCmd.NoCmdUI", settings.NoUserInterface);
                 contextItemsForExt.Add("IManExt.OpenCmd.Integration", settings.IntegratedMode);

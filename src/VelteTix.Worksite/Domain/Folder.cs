@@ -57,18 +57,18 @@ namespace VelteTix.Worksite.Domain
 			// Location lists every folder's ObjectID, roots included; FolderPath skips root-level
 			// folders and uses names. With a root R and child A, Location is "\\R-id\\A-id" and
 			// FolderPath is "\\A".
-			foreach (IManFolder path in folder.Path)
+			foreach (IManFolder pathFolder in folder.Path)
 			{
 				sbLocation.Append("\\");
-				sbLocation.Append(path.ObjectID);
+				sbLocation.Append(pathFolder.ObjectID);
 
-				if (path.IsRootLevelFolder)
+				if (pathFolder.IsRootLevelFolder)
 				{
 					continue;
 				}
 
 				sbPath.Append("\\");
-				sbPath.Append(path.Name);
+				sbPath.Append(pathFolder.Name);
 			}
 
 			FolderPath = sbPath.ToString();

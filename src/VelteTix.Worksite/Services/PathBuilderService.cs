@@ -201,9 +201,9 @@ namespace VelteTix.Worksite.Services
                     // Folder.Path supplies the chain from the workspace down to the match, so only
                     // the Recent Workspaces root is added in front.
                     result.AppendFormat(@"\{0}", _session.WorkArea.RecentWorkspaces.ObjectID);
-                    foreach (IManFolder shortcut in subFolder.Path)
+                    foreach (IManFolder pathFolder in subFolder.Path)
                     {
-                        result.AppendFormat(@"\{0}", shortcut.ObjectID);
+                        result.AppendFormat(@"\{0}", pathFolder.ObjectID);
                     }
 
                     _logger.DebugFormat("Calculated path: {0}", result.ToString());
@@ -257,9 +257,9 @@ namespace VelteTix.Worksite.Services
                     _logger.Debug("Found matching folder");
                     var result = new System.Text.StringBuilder();
                     result.AppendFormat(@"\{0}", _session.WorkArea.RecentWorkspaces.ObjectID);
-                    foreach (IManFolder shortcut in subFolder.Path)
+                    foreach (IManFolder pathFolder in subFolder.Path)
                     {
-                        result.AppendFormat(@"\{0}", shortcut.ObjectID);
+                        result.AppendFormat(@"\{0}", pathFolder.ObjectID);
                     }
 
                     _logger.DebugFormat("Calculated path: {0}", result.ToString());
