@@ -152,6 +152,7 @@ namespace IMHandler.Tests.Worksite
             string id = _store.NewDocument("text");
             IManFolder typed = ((IManDocumentFolders)_store.Connection.GetObject<IManFolder>(_store.WorkspaceId).SubFolders).AddNewDocumentFolder("Typed", "");
             typed.AdditionalProperties.Add("iMan___44", "7");
+            typed.AdditionalProperties.Add("iMan___47", "1622505600000");
             typed.AdditionalProperties.Add("iMan___48", "2021-6-1");
             typed.AdditionalProperties.Add("iMan___52", "Y");
             typed.AdditionalProperties.Add("iMan___53", "ADVICE");
@@ -159,6 +160,7 @@ namespace IMHandler.Tests.Worksite
             IDocument doc = documents.GetDocument(id);
             Assert.Equal((7, new DateTime(2021, 6, 1), true), (doc.Custom20.Value, doc.Custom24.Value, doc.Custom28.Value));
             Assert.Equal("ADVICE", doc.Custom29);
+            Assert.Equal(new DateTime(2021, 6, 1, 0, 0, 0, DateTimeKind.Utc).ToLocalTime(), doc.Custom23.Value);
             Assert.Equal("folderId", Assert.Throws<ArgumentNullException>(() => documents.Refile(id, null, RefileType.Profile)).ParamName);
         }
 

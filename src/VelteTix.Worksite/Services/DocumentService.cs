@@ -660,15 +660,14 @@ namespace VelteTix.Worksite.Services
                                 }
                                 else
                                 {
-                                    // Epoch milliseconds are added to 1970-01-01 UTC converted to
-                                    // local time, then one hour is added. For example, "86400000"
-                                    // gives 2 January 1970, 01:00 in UTC terms, shown as the
+                                    // Epoch milliseconds are added to 1970-01-01 UTC, and the
+                                    // instant is then converted to local time. For example,
+                                    // "86400000" gives 2 January 1970, 00:00 UTC, shown as the
                                     // equivalent local time.
                                     var startTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-                                    var dateTime = startTime.ToLocalTime();
                                     var milliSeconds = long.Parse(propertyValue);
-                                    var newDateTime = dateTime.AddMilliseconds(milliSeconds);
-                                    var finalDateTime = newDateTime.AddHours(1);
+                                    var newDateTime = startTime.AddMilliseconds(milliSeconds);
+                                    var finalDateTime = newDateTime.ToLocalTime();
                                     doc.SetAttributeByID(attributeId, finalDateTime);
                                 }
                             }
