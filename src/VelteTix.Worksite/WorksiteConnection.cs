@@ -41,15 +41,16 @@ namespace VelteTix.Worksite
         {
             Check.ArgumentIsNotNull(session, "session");
 
+            // This flag makes Close, and through it Dispose, leave the caller's session and its
+            // ManDMS unreleased, because this object never created them, even when the session
+            // turns out not to be connected.
+            _connectedToExistingSession = true;
+
             _dms = (ManDMS)session.DMS;
             _session = session;
             
             if(!_session.Connected)
                 throw new InvalidSessionException();
-
-            // This flag makes Close, and through it Dispose, leave the caller's session and its
-            // ManDMS unreleased, because this object never created them.
-            _connectedToExistingSession = true;
 
             _logger.DebugFormat("Connected to existing session [server={0}; userId={1}]",
                 _session.Alias, _session.UserID);

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using IManage;
 using VelteTix.Worksite;
 using VelteTix.Worksite.Domain;
+using VelteTix.Worksite.Exceptions;
 using VelteTix.Worksite.Services;
 using Xunit;
 
@@ -59,6 +61,13 @@ namespace IMHandler.Tests.IManage
                     Assert.Equal("second", File.ReadAllText(documents.GetCopy(ref id, store)));
                     Assert.Equal(folderId, Assert.Single(documents.GetparentFolders(docId)).Id);
                 }
+
+                IManSession session = new ManDMSClass().Sessions.Add("TESTSERVER");
+                var external = new WorksiteConnection();
+                Assert.Throws<InvalidSessionException>(() => external.Open(session));
+                session.TrustedLogin();
+                external.Dispose();
+                Assert.True(session.Connected);
             }
             finally
             {
