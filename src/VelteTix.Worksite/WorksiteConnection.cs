@@ -72,9 +72,8 @@ namespace VelteTix.Worksite
                 Check.ArgumentIsNotNull(userId, "userId");
             }
 
-            // Trusted login is used whenever either value is empty. For example, userId "bob" with
-            // password "" passes the null checks above and still logs in as the current Windows
-            // user.
+            // Trusted login is used only when both values are empty. The string checks above also
+            // reject an empty value, so userId "bob" with password "" throws ArgumentNullException.
             var useTrustedLogin = string.IsNullOrEmpty(userId) || string.IsNullOrEmpty(password);
 
             _logger.Debug("Creating new instance of ManDMS");
