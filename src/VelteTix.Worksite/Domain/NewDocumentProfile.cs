@@ -12,8 +12,8 @@ namespace VelteTix.Worksite.Domain
 	{
 		public NewDocumentProfile()
 		{
-			// New profiles are public unless the caller changes it.
-			DefaultVisibility = SecurityType.Public;
+			// New profiles take the declared default security unless the caller changes it.
+			DefaultVisibility = SecurityType.Default;
 		}
 
 		public string Description { get; set; }
