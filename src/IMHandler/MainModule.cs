@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -351,7 +352,7 @@ namespace IMHandler
             try
             {
                 oConn = new SqlConnection();
-                oConn.ConnectionString = "Server=dbserver.example; Database=keyhouse; User Id=keyhouse; Password=<password>";
+                oConn.ConnectionString = ConfigurationManager.ConnectionStrings["keyhouse"].ConnectionString;
                 oConn.Open();
                 if (oConn.State == ConnectionState.Open)
                 {
@@ -419,7 +420,7 @@ namespace IMHandler
                 try
                 {
                     oConn = new SqlConnection();
-                    oConn.ConnectionString = "Server=dbserver.example; Database=keyhouse; User Id=keyhouse; Password=<password>";
+                    oConn.ConnectionString = ConfigurationManager.ConnectionStrings["keyhouse"].ConnectionString;
                     oConn.Open();
                     if (oConn.State == ConnectionState.Open)
                     {
@@ -935,7 +936,7 @@ namespace IMHandler
                 // MultipleActiveResultSets is required here. The sweep keeps oReader open on this
                 // connection while running the cross-reference commands inside the read loop.
                 // Without it those commands fail and their exceptions are swallowed.
-                oConn.ConnectionString = "Server=dbserver.example; Database=keyhouse; MultipleActiveResultSets=true; User Id=keyhouse; Password=<password>";
+                oConn.ConnectionString = ConfigurationManager.ConnectionStrings["keyhouse"].ConnectionString + "; MultipleActiveResultSets=true";
                 oConn.Open();
                 if (oConn.State != ConnectionState.Open)
                 {
@@ -1279,7 +1280,7 @@ namespace IMHandler
                 try
                 {
                     oConn = new SqlConnection();
-                    oConn.ConnectionString = "Server=dbserver.example; Database=keyhouse; User Id=keyhouse; Password=<password>";
+                    oConn.ConnectionString = ConfigurationManager.ConnectionStrings["keyhouse"].ConnectionString;
                     oConn.Open();
                     if (oConn.State == ConnectionState.Open)
                     {
